@@ -5,13 +5,8 @@ using UnityEngine;
 /// MonoBehaviour, it must be attached to a GameObject before other scripts can reach it as a
 /// component.
 /// </summary>
-public class ReadRandData : MonoBehaviour
+public partial class ReadRandData : MonoBehaviour
 {
-    /// <summary>
-    /// Holds the array from the most recent SkyCoin3 call. It is null until that method has run at
-    /// least once, and each later call overwrites it with a newly built array.
-    /// </summary>
-    private float[,] skyCoin3;
     /// <summary>
     /// Builds the whole stage table on every call rather than once, so each caller gets its own
     /// fresh array. Editing the returned array changes neither the table that later calls return

@@ -5,7 +5,7 @@ using UnityEngine;
 /// no matter which instance is called or when. Because this is a MonoBehaviour, Unity expects
 /// instances to come from AddComponent or from a scene object rather than from new.
 /// </summary>
-public class ReadRandData : MonoBehaviour
+public partial class ReadRandData : MonoBehaviour
 {
     /// <summary>
     /// Returns one row per placed object, with three columns each: [i,0] is the object type code,

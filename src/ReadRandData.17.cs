@@ -7,7 +7,7 @@ using UnityEngine;
 /// new. Level25 itself reads no fields and no Unity state, so its result depends only on the
 /// literal below.
 /// </summary>
-public class ReadRandData : MonoBehaviour
+public partial class ReadRandData : MonoBehaviour
 {
     /// <summary>
     /// Returns a rectangular array whose row count is GetLength(0). GetLength(1) is always 3,

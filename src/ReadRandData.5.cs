@@ -5,7 +5,7 @@ using UnityEngine;
 /// MonoBehaviour, so callers reach it through a component on a GameObject, not with new, because
 /// Unity expects such classes to be added with AddComponent or placed in a scene.
 /// </summary>
-public class ReadRandData : MonoBehaviour
+public partial class ReadRandData : MonoBehaviour
 {
    /// <summary>
    /// Returns one row per placed object with three columns: a whole-number kind code, then the

@@ -663,6 +663,39 @@ public partial class UISelect : MonoBehaviour
 		}
 	}
 	/// <summary>
+	/// Reward popup: confirm or Escape closes it and goes back by lastToJiangli (1 companions,
+	/// 2 collection, 3 lucky draw, 4 characters). btn_num is not touched while the popup shows, so
+	/// it still holds the button of the screen that opened it.
+	/// </summary>
+	void ClickForTake()
+	{
+		if (publicTime > 0.5f)
+		{
+			if (Input.GetKeyUp(KeyCode.Return) || Input.GetKeyUp(KeyCode.KeypadEnter) || Input.GetKeyUp(UIValue.GetInstance().KeyCodeTen()) || Input.GetKeyUp(KeyCode.Escape))
+			{
+				publicTime = 0f;
+				UIManager._instance.ShowJiangli(false);
+				switch (lastToJiangli)
+				{
+					case 1:
+						UIManager._instance.nowUIShow = UIManager.NowUIShow.UIFriend;
+						break;
+					case 2:
+						UIManager._instance.nowUIShow = UIManager.NowUIShow.UITujian;
+						break;
+					case 3:
+						UIManager._instance.nowUIShow = UIManager.NowUIShow.UILucky;
+						break;
+					case 4:
+						UIManager._instance.nowUIShow = UIManager.NowUIShow.UIJueSe;
+						break;
+					default:
+						break;
+				}
+			}
+		}
+	}
+	/// <summary>
 	/// Screen openers share one order. First reset the lockout, then save the current highlight,
 	/// then switch the screen, and last set the highlight for the new screen. The highlight is set
 	/// last so the saved value is the main-menu position.

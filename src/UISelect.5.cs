@@ -1204,4 +1204,99 @@ public partial class UISelect : MonoBehaviour
 		}
 	}
 
+	public void FridMesJinJie (GameObject go)
+	{
+		publicTime = 0;//点击之后，鼠标清零
+		int _id = UIValue.GetInstance ().ClickFriends;
+		int _lv = friendAdd.FriendLv () [_id - 1];
+		if (friendAdd.FriendID () [_id - 1] == 0 && friendAdd.FriendNum () [_id - 1] >= friendAdd.NumHeCheng () [_lv - 1]) {
+			//合成：回到打开信息界面的菜单（1 所有小伙伴，2 图鉴）
+			lastToJiangli = lastMenuToFridMess;
+			UIManager._instance.ShowFriendMessage (false);
+			UIManager._instance.ShowJiangli (true);
+			PanduanHeCheng (_id);
+			UIManager._instance.nowUIShow = UIManager.NowUIShow.UIShowJiangLi;//显示道具奖励
+			showJiangli.ShowOnFriend (_id, false, "小伙伴：" + friendAdd.nameLabelArrays () [_id - 1]);
+			btn_num = jilu_btn_num;
+		} else if (friendAdd.FriendID () [_id - 1] != 0 && _lv >= 5) {
+			UIManager._instance.ShowTiSHi ("已满级");
+		} else if (friendAdd.FriendID () [_id - 1] != 0 && friendAdd.FriendNum () [_id - 1] >= friendAdd.NumLvUp () [_lv - 1]) {
+			//升阶：碎片按当前等级扣除
+			SuiPianNum (_id, -friendAdd.NumLvUp () [_lv - 1]);
+			switch (_id) {
+			case 1: UIValue.GetInstance ().FriendXiaoPangLv++; break;
+			case 2: UIValue.GetInstance ().FriendXiaoYongLv++; break;
+			case 3: UIValue.GetInstance ().FriendXiaoZhiLv++; break;
+			case 4: UIValue.GetInstance ().FriendXiaoJingLv++; break;
+			case 5: UIValue.GetInstance ().FriendXiaoChuangLv++; break;
+			case 6: UIValue.GetInstance ().FriendJiangMengXueLv++; break;
+			case 7: UIValue.GetInstance ().FriendHeJunDaoLv++; break;
+			case 8: UIValue.GetInstance ().FriendLiBinLv++; break;
+			case 9: UIValue.GetInstance ().FriendHuangJingLv++; break;
+			case 10: UIValue.GetInstance ().FriendZhangBiaoLv++; break;
+			case 11: UIValue.GetInstance ().FriendXiaoMeiLv++; break;
+			case 12: UIValue.GetInstance ().FriendXiaoYanLv++; break;
+			case 13: UIValue.GetInstance ().FriendWangKeYeLv++; break;
+			case 14: UIValue.GetInstance ().FriendLiYongLv++; break;
+			case 15: UIValue.GetInstance ().FriendXiaoYuanLv++; break;
+			case 16: UIValue.GetInstance ().FriendXiaoLanLv++; break;
+			case 17: UIValue.GetInstance ().FriendHuaMoSiLv++; break;
+			case 18: UIValue.GetInstance ().FriendJingZhangLv++; break;
+			case 19: UIValue.GetInstance ().FriendXiaoTianLv++; break;
+			}
+			UIManager._instance.PlaySound (1);
+		} else {
+			//碎片不足：碎片礼包（付费），确认后 buy11
+			erCiFromNum = 29;
+			erCiFromBtnNum = btn_num;
+			UIManager._instance.ShowErCiMenu (true, erCiLabel [21]);
+			UIManager._instance.nowUIShow = UIManager.NowUIShow.UIErCi;
+			btn_num = 0;
+		}
+	}
+
+	public void FridMesOnOrOff (GameObject go)
+	{
+		publicTime = 0;//点击之后，鼠标清零
+		int _id = UIValue.GetInstance ().ClickFriends;
+		//已在卡槽中则退场，否则放进第一个空卡槽
+		if (UIValue.GetInstance ().FriendKaCao1 == _id) {
+			UIValue.GetInstance ().FriendKaCao1 = 0;
+		} else if (UIValue.GetInstance ().FriendKaCao2 == _id) {
+			UIValue.GetInstance ().FriendKaCao2 = 0;
+		} else if (UIValue.GetInstance ().FriendKaCao3 == _id) {
+			UIValue.GetInstance ().FriendKaCao3 = 0;
+		} else if (UIValue.GetInstance ().FriendKaCao1 == 0) {
+			UIValue.GetInstance ().FriendKaCao1 = _id;
+		} else if (UIValue.GetInstance ().FriendKaCao2 == 0) {
+			UIValue.GetInstance ().FriendKaCao2 = _id;
+		} else if (UIValue.GetInstance ().FriendKaCao3 == 0) {
+			UIValue.GetInstance ().FriendKaCao3 = _id;
+		}
+	}
+
+	public void FridMesClose (GameObject go)
+	{
+		publicTime = 0;//点击之后，鼠标清零
+		UIManager._instance.ShowFriendMessage (false);
+		switch (lastMenuToFridMess) {
+		case 1:
+			UIManager._instance.nowUIShow = UIManager.NowUIShow.UIFriend;
+			break;
+		case 2:
+			UIManager._instance.nowUIShow = UIManager.NowUIShow.UITujian;
+			break;
+		}
+		btn_num = jilu_btn_num;
+	}
+
+	/// <summary>
+	/// 碎片礼包购买成功：给该小伙伴加一包碎片
+	/// </summary>
+	void SuccessBuyfriendSuiPian (int friendId)
+	{
+		SuiPianNum (friendId, friendAdd.BuySuiPianLibaoNum);
+		UIManager._instance.ShowTiShiBuy (true);
+	}
+
 }

@@ -4,6 +4,372 @@ public partial class UISelect : MonoBehaviour{
 	
 		#region === 菜单按键功能 =================================================
 	
+	//商店按键移动
+	void MoveForStore()
+	{
+		// Each page of the grid is two rows of four: 0-3 over 4-7 on the first page, 8-11 over
+		// 12-15 on the second. 16 (privilege) sits under the first page and 17 (refresh) under
+		// the second; 18-21 are the top bar (coin, diamond, stamina, back), one per column.
+		if (Input.GetKeyUp(KeyCode.UpArrow)) {
+			switch (btn_num) {
+			case 0:
+			case 1:
+			case 2:
+			case 3:
+				btn_num += 18;
+				break;
+			case 8:
+			case 9:
+			case 10:
+			case 11:
+				btn_num += 10;
+				break;
+			case 4:
+			case 5:
+			case 6:
+			case 7:
+			case 12:
+			case 13:
+			case 14:
+			case 15:
+				btn_num -= 4;
+				break;
+			case 16:
+				btn_num = 4;
+				break;
+			case 17:
+				btn_num = 12;
+				break;
+			case 18:
+			case 19:
+			case 20:
+			case 21:
+				btn_num = storeMenu.IsOneMenu ? 16 : 17;
+				break;
+			}
+		}
+		if (Input.GetKeyUp(KeyCode.DownArrow)) {
+			switch (btn_num) {
+			case 0:
+			case 1:
+			case 2:
+			case 3:
+			case 8:
+			case 9:
+			case 10:
+			case 11:
+				btn_num += 4;
+				break;
+			case 4:
+			case 5:
+			case 6:
+			case 7:
+				btn_num = 16;
+				break;
+			case 12:
+			case 13:
+			case 14:
+			case 15:
+				btn_num = 17;
+				break;
+			case 16:
+			case 17:
+				btn_num = 18;
+				break;
+			case 18:
+			case 19:
+			case 20:
+			case 21:
+				btn_num = btn_num - 18 + (storeMenu.IsOneMenu ? 0 : 8);
+				break;
+			}
+		}
+		if (Input.GetKeyUp(KeyCode.LeftArrow)) {
+			switch (btn_num) {
+			case 1:
+			case 2:
+			case 3:
+			case 5:
+			case 6:
+			case 7:
+			case 9:
+			case 10:
+			case 11:
+			case 13:
+			case 14:
+			case 15:
+			case 19:
+			case 20:
+			case 21:
+				btn_num--;
+				break;
+			// Left from the first column of the second page slides back to the first page.
+			case 8:
+			case 12:
+				storeMenu.TweenPlay(false);
+				btn_num -= 5;
+				break;
+			case 18:
+				btn_num = 21;
+				break;
+			}
+		}
+		if (Input.GetKeyUp(KeyCode.RightArrow)) {
+			switch (btn_num) {
+			case 0:
+			case 1:
+			case 2:
+			case 4:
+			case 5:
+			case 6:
+			case 8:
+			case 9:
+			case 10:
+			case 12:
+			case 13:
+			case 14:
+			case 18:
+			case 19:
+			case 20:
+				btn_num++;
+				break;
+			// Right from the last column of the first page slides on to the second page.
+			case 3:
+			case 7:
+				storeMenu.TweenPlay(true);
+				btn_num += 5;
+				break;
+			case 21:
+				btn_num = 18;
+				break;
+			}
+		}
+		mTra.position = storeBtnArrays[btn_num].transform.position;
+	}
+	
+	//商店回车
+	void ClickStoreBtn()
+	{
+		if (publicTime > 0.5f) {
+			if (Input.GetKeyUp(KeyCode.Return) || Input.GetKeyUp(KeyCode.KeypadEnter) || Input.GetKeyUp(UIValue.GetInstance().KeyCodeTen())) {
+				switch (btn_num) {
+				case 0: ClickStoreBuy1(gameObject); break;
+				case 1: ClickStoreBuy2(gameObject); break;
+				case 2: ClickStoreBuy3(gameObject); break;
+				case 3: ClickStoreBuy4(gameObject); break;
+				case 4: ClickStoreBuy5(gameObject); break;
+				case 5: ClickStoreBuy6(gameObject); break;
+				case 6: ClickStoreBuy7(gameObject); break;
+				case 7: ClickStoreBuy8(gameObject); break;
+				case 8: ClickStoreBuy9(gameObject); break;
+				case 9: ClickStoreBuy10(gameObject); break;
+				case 10: ClickStoreBuy11(gameObject); break;
+				case 11: ClickStoreBuy12(gameObject); break;
+				case 12: ClickStoreBuy13(gameObject); break;
+				case 13: ClickStoreBuy14(gameObject); break;
+				case 14: ClickStoreBuy15(gameObject); break;
+				case 15: ClickStoreBuy16(gameObject); break;
+				case 16: ClickStoreTeQuan(gameObject); break;
+				case 17: ClickStoreShuaXin(gameObject); break;
+				case 18: ClickStoreCoin(gameObject); break;
+				case 19: ClickStoreZuanShi(gameObject); break;
+				case 20: ClickStoreTili(gameObject); break;
+				case 21: ClickStoreClose(gameObject); break;
+				}
+			}
+			if (Input.GetKeyUp(KeyCode.Escape)) {
+				ClickStoreClose(gameObject);
+			}
+		}
+	}
+	
+	//金币
+	public void ClickStoreCoin(GameObject go)
+	{
+		publicTime = 0;
+		// 9 and 10 are the store's coin and stamina sources in ClickErCiOK and ClickErCiClose.
+		erCiFromNum = 9;
+		erCiFromBtnNum = btn_num;
+		UIManager._instance.ShowErCiMenu(true, erCiLabel[0]);
+		UIManager._instance.nowUIShow = UIManager.NowUIShow.UIErCi;
+		btn_num = 0;
+	}
+	
+	//钻石
+	public void ClickStoreZuanShi(GameObject go)
+	{
+		publicTime = 0;
+		erCiFromBtnNum = btn_num;
+		OpenLiBao(4);
+	}
+	
+	//体力
+	public void ClickStoreTili(GameObject go)
+	{
+		publicTime = 0;
+		erCiFromNum = 10;
+		erCiFromBtnNum = btn_num;
+		UIManager._instance.ShowErCiMenu(true, erCiLabel[1]);
+		UIManager._instance.nowUIShow = UIManager.NowUIShow.UIErCi;
+		btn_num = 0;
+	}
+	
+	//关闭
+	public void ClickStoreClose(GameObject go)
+	{
+		publicTime = 0;
+		UIManager._instance.ShowStore(false);
+		// storeForMenu: 0 main menu (ClickStore), 1 level select (ClickXuanGuanStore). Both left
+		// their screen open under the store.
+		switch (storeForMenu) {
+		case 0:
+			UIManager._instance.nowUIShow = UIManager.NowUIShow.UIGongneng;
+			break;
+		case 1:
+			UIManager._instance.nowUIShow = UIManager.NowUIShow.UIXuanGuan;
+			break;
+		}
+		btn_num = storeFromBtnNum;
+	}
+	
+	//钻石包（付费），确认框 16-19 在 ClickErCiOK 里转成 buy6-buy9
+	public void ClickStoreBuy1(GameObject go)
+	{
+		publicTime = 0;
+		erCiFromNum = 16;
+		erCiFromBtnNum = btn_num;
+		UIManager._instance.ShowErCiMenu(true, erCiLabel[7]);
+		UIManager._instance.nowUIShow = UIManager.NowUIShow.UIErCi;
+		btn_num = 0;
+	}
+	
+	public void ClickStoreBuy2(GameObject go)
+	{
+		publicTime = 0;
+		erCiFromNum = 17;
+		erCiFromBtnNum = btn_num;
+		UIManager._instance.ShowErCiMenu(true, erCiLabel[8]);
+		UIManager._instance.nowUIShow = UIManager.NowUIShow.UIErCi;
+		btn_num = 0;
+	}
+	
+	//钻石换金币
+	public void ClickStoreBuy3(GameObject go)
+	{
+		publicTime = 0;
+		// Same rate as BuyCoin (50 diamonds for 10000 coins): coin1 20000 for 100 diamonds.
+		if (UIValue.GetInstance().AllZuanshi >= 100) {
+			UIValue.GetInstance().AllZuanshi -= 100;
+			UIValue.GetInstance().AllCoin += storeMenu.coin1;
+			UIManager._instance.ShowTiSHi("获得金币" + storeMenu.coin1);
+		} else {
+			erCiFromBtnNum = btn_num;
+			OpenLiBao(4);
+		}
+	}
+	
+	public void ClickStoreBuy4(GameObject go)
+	{
+		publicTime = 0;
+		// coin2 4000 for 20 diamonds.
+		if (UIValue.GetInstance().AllZuanshi >= 20) {
+			UIValue.GetInstance().AllZuanshi -= 20;
+			UIValue.GetInstance().AllCoin += storeMenu.coin2;
+			UIManager._instance.ShowTiSHi("获得金币" + storeMenu.coin2);
+		} else {
+			erCiFromBtnNum = btn_num;
+			OpenLiBao(4);
+		}
+	}
+	
+	//碎片
+	public void ClickStoreBuy5(GameObject go)
+	{
+		publicTime = 0;
+		PanDuanClickSui(storeMenu.Num1());
+	}
+	
+	public void ClickStoreBuy6(GameObject go)
+	{
+		publicTime = 0;
+		PanDuanClickSui(storeMenu.Num2());
+	}
+	
+	public void ClickStoreBuy7(GameObject go)
+	{
+		publicTime = 0;
+		PanDuanClickSui(storeMenu.Num3());
+	}
+	
+	public void ClickStoreBuy8(GameObject go)
+	{
+		publicTime = 0;
+		PanDuanClickSui(storeMenu.Num4());
+	}
+	
+	//钻石包（付费）
+	public void ClickStoreBuy9(GameObject go)
+	{
+		publicTime = 0;
+		erCiFromNum = 18;
+		erCiFromBtnNum = btn_num;
+		UIManager._instance.ShowErCiMenu(true, erCiLabel[9]);
+		UIManager._instance.nowUIShow = UIManager.NowUIShow.UIErCi;
+		btn_num = 0;
+	}
+	
+	public void ClickStoreBuy10(GameObject go)
+	{
+		publicTime = 0;
+		erCiFromNum = 19;
+		erCiFromBtnNum = btn_num;
+		UIManager._instance.ShowErCiMenu(true, erCiLabel[10]);
+		UIManager._instance.nowUIShow = UIManager.NowUIShow.UIErCi;
+		btn_num = 0;
+	}
+	
+	//钻石换体力
+	public void ClickStoreBuy11(GameObject go)
+	{
+		publicTime = 0;
+		// Same rate as BuyTili (20 diamonds for 50 stamina): tili1 500 for 200 diamonds.
+		if (UIValue.GetInstance().AllZuanshi >= 200) {
+			UIValue.GetInstance().AllZuanshi -= 200;
+			UIValue.GetInstance().NowTili += storeMenu.tili1;
+			UIManager._instance.ShowTiSHi("获得体力" + storeMenu.tili1);
+		} else {
+			erCiFromBtnNum = btn_num;
+			OpenLiBao(4);
+		}
+	}
+	
+	public void ClickStoreBuy12(GameObject go)
+	{
+		publicTime = 0;
+		// tili2 100 for 40 diamonds.
+		if (UIValue.GetInstance().AllZuanshi >= 40) {
+			UIValue.GetInstance().AllZuanshi -= 40;
+			UIValue.GetInstance().NowTili += storeMenu.tili2;
+			UIManager._instance.ShowTiSHi("获得体力" + storeMenu.tili2);
+		} else {
+			erCiFromBtnNum = btn_num;
+			OpenLiBao(4);
+		}
+	}
+	
+	//碎片
+	public void ClickStoreBuy13(GameObject go)
+	{
+		publicTime = 0;
+		PanDuanClickSui(storeMenu.Num5());
+	}
+	
+	public void ClickStoreBuy14(GameObject go)
+	{
+		publicTime = 0;
+		PanDuanClickSui(storeMenu.Num6());
+	}
+	
 	#region 商店钻石替代
 	
 	//购买钻石
@@ -84,6 +450,33 @@ public partial class UISelect : MonoBehaviour{
 		}
 	
 
+	}
+	
+	//购买碎片：row 为 suiPianNameArrays 的行，行号 = 小伙伴 id - 1
+	void PanDuanClickSui(int row)
+	{
+		// Columns: 1 "true" needs VIP, 2 currency, 3 fragment count, 4 price, 5 VIP level.
+		int _price = int.Parse(storeMenu.suiPianNameArrays[row, 4]);
+		int _num = int.Parse(storeMenu.suiPianNameArrays[row, 3]);
+		bool _isZuanShi = storeMenu.suiPianNameArrays[row, 2] == "zuanshi";
+		if (storeMenu.suiPianNameArrays[row, 1] == "true" && (UIValue.GetInstance().VipNum == 0 || UIValue.GetInstance().VipLv < int.Parse(storeMenu.suiPianNameArrays[row, 5]))) {
+			UIManager._instance.ShowTiSHi("达到VIP" + storeMenu.suiPianNameArrays[row, 5] + "后才可以购买哦");
+		} else if ((_isZuanShi ? UIValue.GetInstance().AllZuanshi : UIValue.GetInstance().AllCoin) >= _price) {
+			if (_isZuanShi) {
+				UIValue.GetInstance().AllZuanshi -= _price;
+			} else {
+				UIValue.GetInstance().AllCoin -= _price;
+			}
+			SuiPianNum(row + 1, _num);
+			UIManager._instance.ShowTiSHi("获得" + friendAdd.nameLabelArrays()[row] + "碎片 X" + _num);
+		} else {
+			erCiFromBtnNum = btn_num;
+			if (_isZuanShi) {
+				OpenLiBao(4);
+			} else {
+				OpenLiBaoCoin(4);
+			}
+		}
 	}
 	
 	#endregion

@@ -2,13 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 
 public partial class UISelect : MonoBehaviour {
-	public enum BuyType{
-		Add50800,
-		ByGoldAdd10000,
-		Yue1,
-	   	Add508001,
-		AddGold,
-	}
 	/// <summary>
 	/// Unity stores this field as the enum's integer value, so reordering or inserting BuyType
 	/// members changes what saved scenes and prefabs select.

@@ -1,0 +1,62 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// A game started as the host starts it, with its own save folder: runs host commands, reads the
+// screen and the save.
+public sealed class Play
+{
+    public readonly string SaveDir;
+
+    public Play(string saveDir = null)
+    {
+        SaveDir = saveDir ?? Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+        ResetStatics();
+        Scenes.Boot(SaveDir, 1);
+    }
+
+    // Runs host commands, one a line; returns what they print.
+    public string Do(params string[] commands)
+    {
+        var text = new StringBuilder();
+        foreach (string c in commands) text.Append(Program.Run(c));
+        return text.ToString();
+    }
+
+    public string Show(string path = null)
+    {
+        return Program.Show(path);
+    }
+
+    // The saved record id|a|b|num|num1 for an id, as num (or num1).
+    public int Saved(int id, bool num1 = false)
+    {
+        string[] f = File.ReadAllLines(Path.Combine(SaveDir, "DetectiveBoys.txt"))[id - 1000].Split('|');
+        return int.Parse(f[num1 ? 4 : 3]);
+    }
+
+    // From the start to the main menu (or the sign-in on top of it on a new day).
+    public Play ToMenu()
+    {
+        Do("wait 4", "Ok", "wait 3", "Ok", "wait 1");
+        return this;
+    }
+
+    // A new start in one process: every static of the game back to its initial value, as a new
+    // program would have it.
+    static void ResetStatics()
+    {
+        foreach (Type t in typeof(UIManager).Assembly.GetTypes())
+        {
+            if (t.IsGenericTypeDefinition) continue;
+            foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+            if (t.TypeInitializer != null) t.TypeInitializer.Invoke(null, null);
+        }
+    }
+}
