@@ -1472,6 +1472,8 @@ public class UIManager : MonoBehaviour
 				UIValue.GetInstance().TaskState3 = 0;
 				UIValue.GetInstance().TaskState4 = 0;
 				UIValue.GetInstance().TaskState5 = 0;
+				UIValue.GetInstance().TaskHuoYueDu = 0;
+				UIValue.GetInstance().TaskBoxLingqu = 0;
 
 				//刷新普通模式的当天挑战次数
 				UIValue.GetInstance().PuTong_level1_1 = 0;

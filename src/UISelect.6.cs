@@ -253,33 +253,15 @@ public partial class UISelect : MonoBehaviour{
 		btn_num = 0;
 	}
 	
-	//钻石换金币
+	//钻石换金币：确认框 9 在 ClickErCiOK 里是 BuyCoin(4)
 	public void ClickStoreBuy3(GameObject go)
 	{
-		publicTime = 0;
-		// Same rate as BuyCoin (50 diamonds for 10000 coins): coin1 20000 for 100 diamonds.
-		if (UIValue.GetInstance().AllZuanshi >= 100) {
-			UIValue.GetInstance().AllZuanshi -= 100;
-			UIValue.GetInstance().AllCoin += storeMenu.coin1;
-			UIManager._instance.ShowTiSHi("获得金币" + storeMenu.coin1);
-		} else {
-			erCiFromBtnNum = btn_num;
-			OpenLiBao(4);
-		}
+		ClickStoreCoin(go);
 	}
 	
 	public void ClickStoreBuy4(GameObject go)
 	{
-		publicTime = 0;
-		// coin2 4000 for 20 diamonds.
-		if (UIValue.GetInstance().AllZuanshi >= 20) {
-			UIValue.GetInstance().AllZuanshi -= 20;
-			UIValue.GetInstance().AllCoin += storeMenu.coin2;
-			UIManager._instance.ShowTiSHi("获得金币" + storeMenu.coin2);
-		} else {
-			erCiFromBtnNum = btn_num;
-			OpenLiBao(4);
-		}
+		ClickStoreCoin(go);
 	}
 	
 	//碎片
@@ -328,33 +310,15 @@ public partial class UISelect : MonoBehaviour{
 		btn_num = 0;
 	}
 	
-	//钻石换体力
+	//钻石换体力：确认框 10 在 ClickErCiOK 里是 BuyTili(4)
 	public void ClickStoreBuy11(GameObject go)
 	{
-		publicTime = 0;
-		// Same rate as BuyTili (20 diamonds for 50 stamina): tili1 500 for 200 diamonds.
-		if (UIValue.GetInstance().AllZuanshi >= 200) {
-			UIValue.GetInstance().AllZuanshi -= 200;
-			UIValue.GetInstance().NowTili += storeMenu.tili1;
-			UIManager._instance.ShowTiSHi("获得体力" + storeMenu.tili1);
-		} else {
-			erCiFromBtnNum = btn_num;
-			OpenLiBao(4);
-		}
+		ClickStoreTili(go);
 	}
 	
 	public void ClickStoreBuy12(GameObject go)
 	{
-		publicTime = 0;
-		// tili2 100 for 40 diamonds.
-		if (UIValue.GetInstance().AllZuanshi >= 40) {
-			UIValue.GetInstance().AllZuanshi -= 40;
-			UIValue.GetInstance().NowTili += storeMenu.tili2;
-			UIManager._instance.ShowTiSHi("获得体力" + storeMenu.tili2);
-		} else {
-			erCiFromBtnNum = btn_num;
-			OpenLiBao(4);
-		}
+		ClickStoreTili(go);
 	}
 	
 	//碎片

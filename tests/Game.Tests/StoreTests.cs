@@ -1,0 +1,239 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// Jobs 10-14: store, gift packs, daily tasks, achievements, characters.
+public class StoreTests
+{
+    // The main menu of a game whose save is the seed save with the given (id, num) values.
+    static Play Menu(params (int id, int num)[] values)
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+        string[] lines = File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "Resources", "DetectiveBoys.txt"));
+        foreach (var v in values)
+        {
+            string[] f = lines[v.id - 1000].Split('|');
+            f[3] = v.num.ToString();
+            lines[v.id - 1000] = string.Join("|", f);
+        }
+        Directory.CreateDirectory(dir);
+        File.WriteAllLines(Path.Combine(dir, "DetectiveBoys.txt"), lines);
+        var play = new Play(dir).ToMenu();
+        if (play.Show("UI Root/PanelQiandao").Contains("screen UIQiandao")) play.Do("Escape", "wait 0.6");
+        return play;
+    }
+
+    // From the main menu (cursor on 18) into the store.
+    static readonly string[] toStore = { "Up", "Up", "Left", "Ok", "wait 0.6" };
+
+    static string Tip(Play play)
+    {
+        return play.Show("UI Root/PanelTiShi");
+    }
+
+    // Job 10: coins and stamina for diamonds, a fragment for coins, then back to the main menu.
+    [Fact]
+    public void StoreSellsCoinsStaminaAndFragments()
+    {
+        var play = Menu((1002, 100));
+        play.Do(toStore);
+        play.Do("Right", "Right", "Ok", "wait 0.6");
+        Assert.Contains("\"50钻石兑换10000金币\"", play.Show("UI Root/PanelErCi"));
+        play.Do("Ok", "wait 2.1", "Right", "Right", "Right", "Right", "Ok", "wait 0.6");
+        Assert.Contains("\"20钻石兑换50体力\"", play.Show("UI Root/PanelErCi"));
+        play.Do("Ok", "wait 2.1", "Down", "Ok");
+        Assert.Contains("\"获得何君道碎片 X5\"", Tip(play));
+        string store = play.Show("UI Root/PanelStore/upBar");
+        Assert.Contains("coinLabel  \"7500\"", store);
+        Assert.Contains("zuanShiLabel  \"30\"", store);
+        Assert.Contains("tiliLabel  \"70/20\"", store);
+        play.Do("wait 2.1", "Escape", "wait 1");
+        Assert.Contains("screen UIGongneng  button 14", play.Show("UI Root/PanelGongNeng"));
+        Assert.Equal(5, play.Saved(1037));
+        Assert.Equal(7500, play.Saved(1001));
+        Assert.Empty(Engine.Errors);
+    }
+
+    // A VIP-only fragment says which VIP it needs; a fragment short of coins offers the coin pack,
+    // whose close returns to the same store button.
+    [Fact]
+    public void StoreSaysWhyItCannotSell()
+    {
+        var play = Menu();
+        play.Do(toStore);
+        play.Do("Down", "Ok");
+        Assert.Contains("\"达到VIP1后才可以购买哦\"", Tip(play));
+        play.Do("wait 2.1", "Right", "Right", "Right", "Right", "Right", "Right", "Ok", "wait 0.6");
+        Assert.Contains("Sprite_libao  sprite 4", play.Show("UI Root/PanelLiBao"));
+        play.Do("Escape", "wait 1");
+        Assert.Contains("screen UIStore  button 14", play.Show("UI Root/PanelStore/upBar"));
+        Assert.Contains("coinLabel  \"2000\"", play.Show("UI Root/PanelStore/upBar"));
+    }
+
+    // A diamond pack only asks the platform to pay; the diamonds come with its answer.
+    [Fact]
+    public void DiamondPackIsUnpaidUntilThePlatformPays()
+    {
+        var play = Menu();
+        play.Do(toStore);
+        play.Do("Ok", "wait 0.6");
+        Assert.Contains("\"是否使用20元购买3000个钻石\"", play.Show("UI Root/PanelErCi"));
+        play.Do("Ok", "wait 0.1");
+        Assert.Equal(new[] { "pay(0)" }, AndroidJavaObject.Calls);
+        Assert.Contains("zuanShiLabel  \"50\"", play.Show("UI Root/PanelStore/upBar"));
+        GameObject.Find("SbyPort").GetComponent<SbyPort>().successPay("");
+        play.Do("wait 0.1");
+        Assert.Contains("zuanShiLabel  \"3050\"", play.Show("UI Root/PanelStore/upBar"));
+    }
+
+    // A refresh costs diamonds and the next one costs more; privilege opens VIP and comes back.
+    [Fact]
+    public void RefreshCostsMoreEachTimeAndPrivilegeComesBack()
+    {
+        var play = Menu();
+        play.Do(toStore);
+        play.Do("Right", "Right", "Right", "Right", "Down", "Down", "wait 1", "Ok", "wait 0.1");
+        string store = play.Show("UI Root/PanelStore");
+        Assert.Contains("zuanShiLabel  \"40\"", store);
+        Assert.Contains("huafei  \"20\"", store);
+        play.Do("Up", "Left", "Down", "wait 1", "Ok", "wait 0.6");
+        Assert.Contains("screen UIVip", play.Show("UI Root/PanelVip"));
+        play.Do("Escape", "wait 1");
+        Assert.Contains("screen UIStore  button 16", play.Show("UI Root/PanelStore/downBar/vipTitle"));
+    }
+
+    // Opened from level select, the store closes back onto its button there.
+    [Fact]
+    public void StoreFromLevelSelectClosesBackToIt()
+    {
+        var play = Menu();
+        play.Do("Ok", "wait 0.6", "Down", "Ok", "wait 0.6");
+        Assert.Contains("screen UIStore", play.Show("UI Root/PanelStore/upBar"));
+        play.Do("Escape", "wait 1");
+        Assert.Contains("screen UIXuanGuan  button 43", play.Show("UI Root/Panel_XuanGuan"));
+        Assert.Null(GameObject.Find("UI Root/PanelStore"));
+    }
+
+    // Job 11: a gift pack from the main menu's left bar asks the platform to pay and grants nothing.
+    [Fact]
+    public void GiftPackIsUnpaid()
+    {
+        var play = Menu();
+        play.Do("Right", "Ok", "wait 0.6");
+        Assert.Contains("xianjia  \"5元\"", play.Show("UI Root/PanelLiBao"));
+        play.Do("Ok", "wait 0.6");
+        Assert.Contains("\"是否使用5元获得侦探新手包\"", play.Show("UI Root/PanelErCi"));
+        play.Do("Ok", "wait 0.6", "Escape", "wait 1");
+        Assert.Equal(new[] { "pay(4)" }, AndroidJavaObject.Calls);
+        string menu = play.Show("UI Root/PanelGongNeng");
+        Assert.Contains("screen UIGongneng  button 6", menu);
+        Assert.Contains("coinNumLabel  \"2000\"", menu);
+        Assert.Contains("jueseName  \"峥嵘\"", menu);
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Job 12: a hero level-up finishes task 3, whose row rises to the top slot and is claimed
+    // there; the activity chest wants 15 points.
+    [Fact]
+    public void TaskIsClaimedFromTheRowUnderTheCursor()
+    {
+        var play = Menu();
+        play.Do("Left", "Ok", "wait 0.6", "Ok", "wait 0.6", "Escape", "wait 0.6");
+        play.Do("Right", "Up", "Up", "Right", "Ok", "wait 0.6", "Ok");
+        Assert.Contains("\"获得钻石X5 ，活跃度+3\"", Tip(play));
+        play.Do("wait 2.1", "Down", "Down", "Down", "Down", "Down", "Ok");
+        Assert.Contains("\"活跃度不够哦，赶快去完成任务积累吧\"", Tip(play));
+        Assert.Contains("LabelHuoyue  \"活跃度：3\"", play.Show("UI Root/PanelRenWu"));
+        Assert.Contains("LabelJindu  \"1/1\"", play.Show("UI Root/PanelRenWu/Scroll View/Grid/taskSpriteBg3"));
+        play.Do("wait 2.1", "Escape", "wait 1");
+        Assert.Contains("zuanshiNumLabel  \"55\"", play.Show("UI Root/PanelGongNeng"));
+        Assert.Empty(Engine.Errors);
+    }
+
+    // At each scroll step the cursor's slot picks the row under it: row 4 (endless, locked) at
+    // the middle step, row 5 (to level select) at the last.
+    [Fact]
+    public void TaskRowsFollowTheScroll()
+    {
+        var play = Menu();
+        play.Do("Up", "Up", "Right", "Ok", "wait 0.6", "Down", "Down", "Down", "Ok");
+        Assert.Contains("\"无尽模式还未解锁\"", Tip(play));
+        play.Do("wait 2.1", "Down", "Ok", "wait 0.1");
+        Assert.Contains("screen UIXuanGuan", play.Show("UI Root/Panel_XuanGuan"));
+    }
+
+    // The activity chest pays once a day; a new day starts activity and chest afresh.
+    [Fact]
+    public void ActivityChestPaysOnceADay()
+    {
+        var play = Menu((1000, DateTime.Now.DayOfYear), (1078, 15));
+        play.Do("Up", "Up", "Right", "Ok", "wait 0.6", "Left", "Up", "Ok");
+        Assert.Contains("\"获得金币1000个\"", Tip(play));
+        play.Do("wait 2.1", "Ok");
+        Assert.Contains("\"已领取，明天再来哦\"", Tip(play));
+        Assert.Equal(3000, play.Saved(1001));
+
+        play = Menu((1078, 15));
+        play.Do("Up", "Up", "Right", "Ok", "wait 0.6", "Left", "Up", "Ok");
+        Assert.Contains("\"活跃度不够哦，赶快去完成任务积累吧\"", Tip(play));
+    }
+
+    // Job 13: achievements claimed for coins and diamonds from rows at the top, the bottom and
+    // one step above it.
+    [Fact]
+    public void AchievementsAreClaimedFromTheRowsUnderTheCursor()
+    {
+        var play = Menu((1094, 1), (1117, 1), (1122, 1));
+        play.Do("Up", "Up", "Right", "Right", "Ok", "wait 0.6", "Ok");
+        Assert.Contains("\"恭喜获得金币5000\"", Tip(play));
+        play.Do("wait 2.1", "Down", "Down", "Down");
+        for (int i = 0; i < 22; i++) play.Do("Down");
+        play.Do("Ok");
+        Assert.Contains("\"恭喜获得金币600\"", Tip(play));
+        play.Do("wait 2.1", "Up", "Up", "Up", "Up", "Down", "Ok");
+        Assert.Contains("\"恭喜获得钻石100\"", Tip(play));
+        play.Do("wait 2.1", "Escape", "wait 1");
+        string menu = play.Show("UI Root/PanelGongNeng");
+        Assert.Contains("coinNumLabel  \"7600\"", menu);
+        Assert.Contains("zuanshiNumLabel  \"150\"", menu);
+        Assert.Equal(2, play.Saved(1117));
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Job 14: level up the first hero, buy the second with diamonds, see its skills sheet.
+    [Fact]
+    public void HeroLevelsUpIsBoughtAndShowsItsSkills()
+    {
+        var play = Menu((1002, 499));
+        play.Do("Left", "Ok", "wait 0.6", "Ok", "wait 0.1");
+        string hero = play.Show("UI Root/PanelJueSe");
+        Assert.Contains("Label_lvNum  \"2/5\"", hero);
+        Assert.Contains("Label_jiage  \"12000\"", hero);
+        Assert.Contains("Label_time  \"磁铁时间6秒\"", hero);
+        Assert.Contains("coinNumLabel  \"0\"", hero);
+        play.Do("wait 0.6", "Left", "wait 0.6", "Ok", "wait 0.6");
+        Assert.Contains("screen UIShowJiangLi", play.Show("UI Root/PanelHuoDe"));
+        play.Do("Ok", "wait 0.6", "Up", "Up", "Ok", "wait 0.6");
+        Assert.Contains("SpriteBg  sprite 3", play.Show("UI Root/PanelSkill"));
+        play.Do("Escape", "wait 0.6");
+        hero = play.Show("UI Root/PanelJueSe");
+        Assert.Contains("screen UIJueSe  button 4", hero);
+        Assert.Contains("TouXiangMid  sprite qq", hero);
+        Assert.Contains("have_ShowBtn", hero);
+        Assert.Contains("zuanshiNumLabel  \"0\"", hero);
+        Assert.Equal(1, play.Saved(1125));
+        Assert.Empty(Engine.Errors);
+    }
+
+    // A temporary hero's score bonus is that hero's (1 峥嵘 .. 4 伟栋), not the next one's.
+    [Fact]
+    public void TemporaryHeroGivesItsOwnScoreBonus()
+    {
+        Menu();
+        UIValue.GetInstance().LinShiUseJueSe = 2;
+        Assert.Equal(10f, UIValue.GetInstance().ScoreJueSeAdd());
+        UIValue.GetInstance().LinShiUseJueSe = 4;
+        Assert.Equal(20f, UIValue.GetInstance().ScoreJueSeAdd());
+    }
+}
