@@ -425,7 +425,7 @@ public class FriendsMenu : UnityEngine.MonoBehaviour
                 ChangeBg(UIValue.GetInstance().FriendJingZhangLv, sprite_Bg1);
                 break;
             case 19:
-                ChangeBg(UIValue.GetInstance().FriendXiaoTian, sprite_Bg1);
+                ChangeBg(UIValue.GetInstance().FriendXiaoTianLv, sprite_Bg1);
                 break;
         }
     }
@@ -502,7 +502,7 @@ public class FriendsMenu : UnityEngine.MonoBehaviour
                 ChangeBg(UIValue.GetInstance().FriendJingZhangLv, sprite_Bg2);
                 break;
             case 19:
-                ChangeBg(UIValue.GetInstance().FriendXiaoTian, sprite_Bg2);
+                ChangeBg(UIValue.GetInstance().FriendXiaoTianLv, sprite_Bg2);
                 break;
         }
     }
@@ -579,7 +579,7 @@ public class FriendsMenu : UnityEngine.MonoBehaviour
                 ChangeBg(UIValue.GetInstance().FriendJingZhangLv, sprite_Bg3);
                 break;
             case 19:
-                ChangeBg(UIValue.GetInstance().FriendXiaoTian, sprite_Bg3);
+                ChangeBg(UIValue.GetInstance().FriendXiaoTianLv, sprite_Bg3);
                 break;
         }
     }
