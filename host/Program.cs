@@ -102,7 +102,7 @@ public static class Program
         UIProgressBar bar;
         SkeletonAnimation anim;
         if (go.TryGetComponent(out label) && label.enabled && label.text != "") line.Append("  \"").Append(label.text).Append('"');
-        if (go.TryGetComponent(out sprite) && sprite.enabled && !string.IsNullOrEmpty(sprite.spriteName)) line.Append("  sprite ").Append(sprite.spriteName);
+        if (go.TryGetComponent(out sprite) && sprite.enabled) line.Append("  sprite ").Append(string.IsNullOrEmpty(sprite.spriteName) ? "-" : sprite.spriteName);
         if (go.TryGetComponent(out bar)) line.Append("  value ").Append(bar.value.ToString("0.##", CultureInfo.InvariantCulture));
         if (go.TryGetComponent(out anim) && anim.AnimationName != null) line.Append("  anim ").Append(anim.AnimationName);
         if (go.TryGetComponent(out anim) || go.TryGetComponent(out Coin _) || go.TryGetComponent(out Obstacle _) || go.TryGetComponent(out ZhaDan _))

@@ -81,6 +81,13 @@ public static class Scenes
         var startAnim = Put("UI Root/PanelStartAnim").GetComponent<StratUIAnim>();
         AnimEvent.On(Put("UI Root/PanelStartAnim/anim"), startAnim, "EndOfStartAnim", 3f);
         AnimEvent.On(Put("UI Root/PanelStartAnim/StartBg/player"), startAnim, "EndOfPlayerAnim", 1f);
+        // the title's letters, hidden (scale 0) until the reveal scales each to 1
+        foreach (string letter in new[] { "zhi", "lv", "tu", "tan", "an", "ji" })
+        {
+            var zi = Put("UI Root/PanelStartAnim/StartBg/title/" + letter);
+            zi.AddComponent<UISprite>().spriteName = letter;
+            zi.transform.localScale = Vector3.zero;
+        }
 
         // companions list: cards 280 apart in a band above the other lists; the cursor picks the card under it
         Put("UI Root/PanelFriends/midBar").transform.localPosition = new Vector3(0, 1000, 0);

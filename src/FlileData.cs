@@ -190,8 +190,8 @@ public class FlileData
 
     public void DeleteFile()
     {
-        // The singleton and its cached dictionary survive the delete, so LoadData keeps returning
-        // the old values.
+        // The next GetInstance makes the save again from the bundled text.
         File.Delete(Application.persistentDataPath + "//" + flile_Name);
+        _instance = null;
     }
 }

@@ -51,12 +51,14 @@ public class LvMessageMenu : MonoBehaviour {
 		now_tiliMax.text=UIValue.GetInstance().TiLiMax[UIValue.GetInstance().ZhangHaoLv-1]+"";
 		now_scoreAdd.text=UIValue.GetInstance().ZhanghaoLvScoreAdd[UIValue.GetInstance().ZhangHaoLv-1]+"%";
 		now_coinAdd.text=UIValue.GetInstance().ZhanghaoLvCoinAdd[UIValue.GetInstance().ZhangHaoLv-1]+"%";
+		// The next level is shown only below the last level of the tables.
+		if(UIValue.GetInstance().ZhangHaoLv<UIValue.GetInstance().TiLiMax.Length)
+		{
 		next_Lv.text="Lv."+(UIValue.GetInstance().ZhangHaoLv+1);
-		// Needs an entry at ZhangHaoLv, so each table must be one entry longer than the highest
-		// level shown; at the last level this read goes past the end.
 		next_tiliMax.text=UIValue.GetInstance().TiLiMax[UIValue.GetInstance().ZhangHaoLv]+"";
 		next_scoreAdd.text=UIValue.GetInstance().ZhanghaoLvScoreAdd[UIValue.GetInstance().ZhangHaoLv]+"%";
 		next_coinAdd.text=UIValue.GetInstance().ZhanghaoLvCoinAdd[UIValue.GetInstance().ZhangHaoLv]+"%";
+		}
 		next_open.text="";
 	}
 	// Use this for initialization
