@@ -733,14 +733,13 @@ public partial class UISelect : MonoBehaviour {
 		// Endless runs always cost 1 stamina. Story levels above 30 cost none.
 		if(UIValue.GetInstance().IsWuJin) {
 			UIValue.GetInstance().NowTili -= 1;
-			// isUpdateData marks the stamina change.
-			isUpdateData = true;
 		} else {
 			if(UIValue.GetInstance().ClickLevel <= 30) {
 				UIValue.GetInstance().NowTili -= 1;
-				isUpdateData = true;
 			}
 		}
+		// Saved now with the coins spent here: this scene runs no further frame to act on isUpdateData.
+		UpdateData();
 	}
 	
 	//显示战前提示

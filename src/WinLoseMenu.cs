@@ -324,6 +324,9 @@ public class WinLoseMenu : MonoBehaviour {
 		// The account level runs last. It reads IsFinishTask1 and ClickLevel, which none of the
 		// earlier steps change.
 		ZhanghaoLvLevelUp();
+		// The coins, diamonds and fragments added above are saved on UISelect's next frame, as
+		// after a reward popup.
+		UIManager._instance.Select.GetComponent<UISelect>().isUpdateData = true;
 	}
 	
 	// Update is called once per frame

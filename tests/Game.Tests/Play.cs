@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -48,15 +49,20 @@ public sealed class Play
     }
 
     // A new start in one process: every static of the game back to its initial value, as a new
-    // program would have it.
+    // program would have it (the value first seen: a type initializer runs only once).
+    static readonly Dictionary<FieldInfo, object> initial = new Dictionary<FieldInfo, object>();
+
     static void ResetStatics()
     {
         foreach (Type t in typeof(UIManager).Assembly.GetTypes())
         {
             if (t.IsGenericTypeDefinition) continue;
             foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-                if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-            if (t.TypeInitializer != null) t.TypeInitializer.Invoke(null, null);
+            {
+                if (f.IsLiteral || f.IsInitOnly) continue;
+                if (!initial.ContainsKey(f)) initial[f] = f.GetValue(null);
+                f.SetValue(null, initial[f]);
+            }
         }
     }
 }
