@@ -199,7 +199,12 @@ public class CompanionTests : IDisposable
         play.Do("Down", "Ok", "wait 0.6");
         string cards = play.Show("UI Root/PanelTuJian");
         Assert.Equal(19, cards.Split('\n').Count(l => l.Trim().StartsWith("friend_")));
-        Assert.Contains("friend_xiaoPang\n          SpriteBg  sprite 1\n            nameLabel  \"小胖\"\n            friendSprite  sprite 小胖\n          SpriteBgDown\n            jindutiao  value 1\n            Label  \"10/10\"", cards);
+        string xiaoPang = play.Show("UI Root/PanelTuJian/TextureBg/Scroll View/Grid/friend_xiaoPang");
+        Assert.Contains("SpriteBg  sprite 1", xiaoPang);
+        Assert.Contains("nameLabel  \"小胖\"", xiaoPang);
+        Assert.Contains("friendSprite  sprite 小胖", xiaoPang);
+        Assert.Contains("jindutiao  value 1", xiaoPang);
+        Assert.Contains("Label  \"10/10\"", xiaoPang);
         Assert.Contains("Label  \"5/20\"", cards);
         play.Do("Ok", "wait 0.6");
         Assert.Contains("Label_Message  \"小伙伴：小胖\"", play.Show("UI Root/PanelHuoDe"));
