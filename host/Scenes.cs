@@ -174,6 +174,16 @@ public static class Scenes
         Put("UI Root/Camera").AddComponent<Camera>();
         Put("UI Root/Panel_select/select", typeof(GameSelect));
         Put("UI Root/Panel_Game", typeof(GameFriends));
+        for (int n = 1; n <= 5; n++) Put("UI Root/Panel_Game/topBarLeft/hp" + n).AddComponent<UISprite>().spriteName = "hp";
+        // pause and revive panels: scaled in from 0 when shown, their buttons under the cursor
+        var panel = Put("UI Root/Panel_Stop_fuhuo/BG");
+        panel.transform.localScale = Vector3.zero;
+        var grow = panel.AddComponent<TweenScale>();
+        grow.enabled = false;
+        grow.to = Vector3.one;
+        grow.duration = 0.2f;
+        foreach (string button in new[] { "stop/btn_goon", "stop/btn_back", "stop/btn_restart", "fuhuo/btn_sure", "fuhuo/btn_close" })
+            Put("UI Root/Panel_Stop_fuhuo/BG/" + button).AddComponent<UISprite>().spriteName = button.Substring(button.IndexOf('/') + 1);
         Put("UI Root/Panel_Stop_fuhuo/BG/stop").SetActive(false);
         Put("UI Root/Panel_Stop_fuhuo/BG/fuhuo").SetActive(false);
     }
@@ -308,7 +318,13 @@ public static class Scenes
                 if (name == "dingshiZhaDan") Box(go, 0.5f, 0.6f, true, 0, -0.05f);
                 break;
             case "dingshiZhaDanForLand": go.AddComponent<ZhaDanForLand>(); Body(go, true); Box(go, 0.4f, 0.4f, true); break;
-            case "blackBoss": go.AddComponent<BlackBoss>(); Child(go, "tx").SetActive(false); break;
+            case "blackBoss":
+                // stands on the course and falls away with it (BlackBoss removes itself below y -5)
+                go.AddComponent<BlackBoss>();
+                Child(go, "tx").SetActive(false);
+                Body(go, false);
+                Box(go, 1, 2, false, 0, 1);
+                break;
             case "HpCount": go.AddComponent<HpCount>(); break;
             default:
                 if (!name.StartsWith("boss_")) break;

@@ -245,6 +245,7 @@ public class Coin : MonoBehaviour
                         if (tempFriend5Change < UIValue.GetInstance().FriendSkill(5))
                         {
                             DestoryThis();
+                            GameFriends.bool_friendChangeFeiPiao = true;
                             // Index 3 of the fly-coin prefabs is the replacement for any other
                             // flying coin.
                             GameObject tempGo = Instantiate(propManager.GetFlyCoin[3], transform.position, Quaternion.identity);

@@ -591,7 +591,7 @@ public class GameFriends : MonoBehaviour
                             AllTween(_cao);
                             GameManager.GetInstance().LiaoLiNum = 0;
 
-                            GameObject.Find("Player(Clone)").GetComponent<Player>().AddHpTX();
+                            GameObject.Find("player(Clone)").GetComponent<Player>().AddHpTX();
                         }
 
                         AllSlider(_cao, 1f, 1f);

@@ -91,8 +91,8 @@ public class TweenPosition : UITweener
 
 public class TweenScale : UITweener
 {
-    internal Vector3 from;
-    internal Vector3 to;
+    public Vector3 from;
+    public Vector3 to;
 
     internal override void Capture()
     {
