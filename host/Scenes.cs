@@ -175,6 +175,13 @@ public static class Scenes
         Put("UI Root/Panel_select/select", typeof(GameSelect));
         Put("UI Root/Panel_Game", typeof(GameFriends));
         for (int n = 1; n <= 5; n++) Put("UI Root/Panel_Game/topBarLeft/hp" + n).AddComponent<UISprite>().spriteName = "hp";
+        // endless sky banners, shown by TiShiMenu
+        foreach (string banner in new[] { "ok", "jiangli" })
+        {
+            var sprite = Put("UI Root/elseTishi/" + banner).AddComponent<UISprite>();
+            sprite.spriteName = banner;
+            sprite.enabled = false;
+        }
         // pause and revive panels: scaled in from 0 when shown, their buttons under the cursor
         var panel = Put("UI Root/Panel_Stop_fuhuo/BG");
         panel.transform.localScale = Vector3.zero;

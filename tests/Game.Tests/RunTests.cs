@@ -73,6 +73,165 @@ public class RunTests
         Assert.Empty(Engine.Errors);
     }
 
+    // Job 26: Escape pauses (the run stands still under the pause panel) and resumes; restart goes
+    // back to level select, and from a new run home goes to the main menu.
+    [Fact]
+    public void EscapePausesAndThePanelResumesRestartsOrGoesHome()
+    {
+        var play = EnterRun(new Play());
+        Until(play, () => Progress(play) >= 0.02f, 8);
+        play.Do("Escape", "wait 0.5");
+        Assert.Contains("btn_restart  sprite btn_restart", play.Show("UI Root/Panel_Stop_fuhuo"));
+        float paused = Progress(play);
+        play.Do("wait 1");
+        Assert.Equal(paused, Progress(play));
+        play.Do("Escape", "wait 0.5");
+        Assert.DoesNotContain("btn_goon", play.Show("UI Root/Panel_Stop_fuhuo"));
+        Assert.True(Progress(play) > paused);
+
+        play.Do("Escape", "wait 0.5", "Right", "Right", "Return");
+        Until(play, () => play.Show("Main Camera").StartsWith("scene UI"), 8);
+        play.Do("wait 0.5");
+        Assert.Contains("screen UIXuanGuan", play.Show("Main Camera"));
+
+        Confirm(play);
+        Until(play, () => Progress(play) >= 0.02f, 8);
+        play.Do("Escape", "wait 0.5", "Right", "Return");
+        Until(play, () => play.Show("Main Camera").StartsWith("scene UI"), 8);
+        play.Do("wait 0.5");
+        Assert.Contains("screen UIGongneng", play.Show("Main Camera"));
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Job 27: level 7 with a rescue flight bought, VIP and a relay: falling uses the flight, then
+    // the two free VIP revives, then the relay; the next fall opens the revive panel, whose paid
+    // revive reaches the billing stand-in and grants nothing, and declining shows the results.
+    [Fact]
+    public void FallingUsesFlightFreeRevivesAndRelayBeforeTheUnpaidReviveAndTheResults()
+    {
+        var play = EnterRun(Seeded(1132, 7, 1006, 1, 1246, 1, 1247, 1));
+        string[] messages = { "死亡冲刺500米", "vip免费复活", "伙伴接力" };
+        foreach (string message in messages)
+            Until(play, () => play.Show("UI Root/Panel_Game/playerMesBg").Contains(message), 40);
+        Until(play, () => play.Show("UI Root/Panel_Stop_fuhuo").Contains("jiageLabel  \"2元\""), 10);
+
+        play.Do("Left", "Return", "wait 1");
+        Assert.Contains("pay(11)", AndroidJavaObject.Calls);
+        Assert.Contains("btn_sure", play.Show("UI Root/Panel_Stop_fuhuo"));
+        Assert.Contains("no active player(Clone)", play.Show("player(Clone)"));
+
+        play.Do("Right", "Return");
+        Until(play, () => play.Show("Main Camera").StartsWith("scene UI"), 8);
+        play.Do("wait 1");
+        Assert.Contains("star1  sprite HuiStar", play.Show("UI Root/PanelWinOrLost"));
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Only the platform's payment answer revives: after it the player runs on with full HP, and
+    // the next revive costs the second price.
+    [Fact]
+    public void APaidReviveComesOnlyWithThePaymentAnswer()
+    {
+        var play = EnterRun(new Play());
+        Until(play, () => play.Show("UI Root/Panel_Stop_fuhuo").Contains("jiageLabel  \"2元\""), 20);
+        play.Do("Left", "Return", "wait 1");
+        Assert.Contains("no active player(Clone)", play.Show("player(Clone)"));
+
+        GameObject.Find("SbyPort").GetComponent<SbyPort>().successPay("");
+        play.Do("wait 1");
+        Assert.Contains("player(Clone)  anim RUN", play.Show("player(Clone)"));
+        Assert.Contains("hp2  sprite hp", play.Show("UI Root/Panel_Game/topBarLeft"));
+        Assert.DoesNotContain("btn_sure", play.Show("UI Root/Panel_Stop_fuhuo"));
+        Until(play, () => play.Show("UI Root/Panel_Stop_fuhuo").Contains("jiageLabel  \"4元\""), 20);
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Job 24: endless mode - the box bar fills into the first sky phase (sky coins), drains back to
+    // the ground, fills again into the second (the black boss, hit with Ok), and the run returns to
+    // the ground. VIP revives cover what the jumping player runs into.
+    [Fact]
+    public void EndlessFillsTheBoxBarIntoSkyPhasesAndBackToTheGround()
+    {
+        var play = Seeded(1132, 7, 1006, 1, 1007, 3).ToMenu();
+        play.Do("Escape", "wait 1", "Down", "wait 0.6");
+        Confirm(play);
+        var runner = new Runner();
+        Until(play, () => runner.Step(play) && Regex.IsMatch(play.Show("UI Root/Panel_Game/topBarRight"), "juliLabel  \"[1-9][0-9]*米\""), 8);
+        string hud = play.Show("UI Root/Panel_Game/topBarMid");
+        Assert.Contains("jiangliBg  value", hud);
+        Assert.Matches("lv\\s+Label  \"0\"", hud);
+
+        Until(play, () => runner.Step(play) && play.Show("UI Root/elseTishi").Contains("sprite jiangli"), 150);
+        play.Do("wait 0.1");
+        Assert.Matches("lv\\s+Label  \"1\"", play.Show("UI Root/Panel_Game/topBarMid"));
+        Until(play, () => runner.Step(play) && !play.Show("UI Root/elseTishi").Contains("sprite"), 60);
+        Until(play, () => runner.Step(play) && play.Show("UI Root/elseTishi").Contains("sprite ok"), 150);
+        play.Do("wait 0.1");
+        Assert.Matches("lv\\s+Label  \"2\"", play.Show("UI Root/Panel_Game/topBarMid"));
+        Until(play, () => runner.Step(play) && play.Show("blackBoss(Clone)").Contains("anim RUN"), 5);
+        play.Do("Ok", "wait 0.1");
+        string boss = play.Show("blackBoss(Clone)");
+        Assert.Contains("anim HIT", boss);
+        Assert.Contains("flyCoin_", boss);
+        Until(play, () => runner.Step(play) && !play.Show("UI Root/elseTishi").Contains("sprite"), 60);
+        play.Do("wait 3");
+        Assert.Contains("no active blackBoss(Clone)", play.Show("blackBoss(Clone)"));
+        Assert.True(Number(play.Show("UI Root/Panel_Game/topBarMid"), "jiangliBg  value") < 0.5f);
+        Until(play, () => runner.Step(play) && play.Show("player(Clone)").Contains("anim RUN"), 8);
+        Assert.Empty(Engine.Errors);
+    }
+
+    // A player's eye on the course: Up before a gap or a step up, Up again when falling with
+    // nothing below. Step always returns true, so it can lead a condition.
+    sealed class Runner
+    {
+        int wait, jumps;
+        float lastY;
+
+        public bool Step(Play play)
+        {
+            var player = GameObject.Find("player(Clone)");
+            if (player == null) return true;
+            Vector3 p = player.transform.position;
+            float fall = p.y - lastY;
+            lastY = p.y;
+            if (wait > 0) { wait--; return true; }
+            bool onLand = fall > -0.02f && fall < 0.02f && (Land(p.x - 0.3f, p.y, false) || Land(p.x + 0.3f, p.y, false));
+            if (onLand) jumps = 0;
+            bool clear = Land(p.x + 1f, p.y, false) && Land(p.x + 1.6f, p.y, false) && !Land(p.x + 1f, p.y + 0.4f, true) && !Land(p.x + 1.6f, p.y + 0.4f, true);
+            bool below = Land(p.x + 0.2f, p.y + 0.5f, false) || Land(p.x + 0.8f, p.y + 0.5f, false);
+            if ((onLand && !clear) || (!onLand && fall < 0 && jumps < 2 && !below))
+            {
+                play.Do("Up");
+                jumps++;
+                wait = 8;
+            }
+            return true;
+        }
+
+        // Whether a land top at x lies below y (within 6) - or, with above, over y (within 2.5).
+        static bool Land(float x, float y, bool above)
+        {
+            foreach (var root in Engine.SceneRoots)
+                if (Land(root.transform, x, y, above)) return true;
+            return false;
+        }
+
+        static bool Land(Transform t, float x, float y, bool above)
+        {
+            if (!t.gameObject.activeSelf) return false;
+            var box = t.gameObject.GetComponent<BoxCollider2D>();
+            if (t.gameObject.CompareTag("Land") && box != null && box.enabled && Math.Abs(x - t.position.x) < box.size.x / 2)
+            {
+                float top = t.position.y + box.size.y / 2;
+                if (above ? top > y && top < y + 2.5f : top < y + 2.5f && top > y - 6) return true;
+            }
+            for (int i = 0; i < t.childCount; i++)
+                if (Land(t.GetChild(i), x, y, above)) return true;
+            return false;
+        }
+    }
+
     // Presses Return when a bomb rolls into reach; tells whether it did.
     static bool ReturnBomb(Play play)
     {
