@@ -47,6 +47,45 @@ public class RunTests
         Assert.Empty(Engine.Errors);
     }
 
+    // Level 9: the road block costs a heart, the potion gives it back.
+    [Fact]
+    public void AnObstacleTakesAHeartAndThePotionGivesItBack()
+    {
+        var play = EnterRun(Seeded(1132, 9));
+        Until(play, () => play.Show("UI Root/Panel_Game/topBarLeft").Contains("hp2"), 8);
+        Until(play, () => !play.Show("UI Root/Panel_Game/topBarLeft").Contains("hp2"), 12);
+        Assert.Contains("hp1  sprite hp", play.Show("UI Root/Panel_Game/topBarLeft"));
+        Until(play, () => play.Show("UI Root/Panel_Game/topBarLeft").Contains("hp2"), 4);
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Level 10: the flight item lifts the player over the course until its time runs out.
+    [Fact]
+    public void TheFlightItemCarriesThePlayer()
+    {
+        var play = EnterRun(Seeded(1132, 10));
+        Until(play, () => play.Show("player(Clone)").Contains("anim FLY  at -3.5,0"), 20);
+        Until(play, () => play.Show("player(Clone)").Contains("anim RUN"), 15);
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Level 37 (one of the levels past 36, reached from level 20's button) runs to its results.
+    [Fact]
+    public void LevelThirtySevenRunsToItsResults()
+    {
+        var play = EnterRun(Seeded(1132, 20), "Down");
+        var runner = new Runner();
+        Until(play, () =>
+        {
+            runner.Step(play);
+            if (play.Show("UI Root/Panel_Stop_fuhuo").Contains("btn_close")) play.Do("Escape");
+            return play.Show("Main Camera").StartsWith("scene UI");
+        }, 50);
+        play.Do("wait 1");
+        Assert.Contains("\"1/40\"", play.Show("UI Root/PanelWinOrLost"));
+        Assert.Empty(Engine.Errors);
+    }
+
     // Job 23: level 6 - the boss runs in and throws bombs; Return as a bomb comes close sends it
     // back, the boss's bar falls, and after the fifth hit the boss dies and the level ends.
     [Fact]
@@ -181,6 +220,25 @@ public class RunTests
         Assert.Empty(Engine.Errors);
     }
 
+    // Job 25: companions in the three slots act in a level 9 run: slot 1 adds points each 20 m with
+    // its message, slot 2's gauge fills and its shot takes out an incoming missile, slot 3's gauge
+    // fills and turns the coins ahead into rice balls.
+    [Fact]
+    public void CompanionsInTheSlotsFillTheirGaugesAndFireTheirSkills()
+    {
+        var play = EnterRun(Seeded(1132, 9, 1074, 13, 1075, 16, 1076, 10, 1062, 5, 1044, 5));
+        Until(play, () => play.Show("UI Root/Panel_Game/downBar").Contains("huoban1  sprite wangkeye"), 1);
+        Assert.Contains("huoban3  sprite zhangbiao", play.Show("UI Root/Panel_Game/downBar"));
+        Until(play, () => play.Show("UI Root/Panel_Game/friendMesBg1").Contains("\"增加50分\""), 20);
+        Until(play, () => Number(play.Show("UI Root/Panel_Game/downBar/huobanBg2"), "jindutiao  value") == 1, 15);
+        Until(play, () => Number(play.Show("UI Root/Panel_Game/downBar/huobanBg2"), "jindutiao  value") < 0.5f, 15);
+        Assert.True(Number(play.Show("UI Root/Panel_Game/downBar/huobanBg3"), "jindutiao  value") > 0.5f);
+        Until(play, () => play.Show("GameSceneManager/BackGround").Contains("fantuan(Clone)"), 12);
+        Assert.Empty(Engine.Errors);
+    }
+
+    // ---------- helpers ----------
+
     // A player's eye on the course: Up before a gap or a step up, Up again when falling with
     // nothing below. Step always returns true, so it can lead a condition.
     sealed class Runner
@@ -246,8 +304,6 @@ public class RunTests
         }
         return false;
     }
-
-    // ---------- helpers ----------
 
     // A game whose save holds the given records (id, num) before it starts.
     static Play Seeded(params int[] idNum)
