@@ -22,20 +22,10 @@ public class CompanionTests : IDisposable
     static readonly string[] names =
         { "小胖", "小勇", "小智", "小静", "小闯", "蒋梦雪", "何君道", "李斌", "黄景", "张表", "小美", "小艳", "王兢业", "李勇", "小圆", "小兰", "华摩斯侦探", "警长", "哮天" };
 
-    // A new game whose save first holds the given values (id, num), opened on a main-menu screen.
-    static Play Open(string[] keys, params (int id, int num)[] values)
+    // A new game whose save first holds the given records (Play.Seeded), opened on a main-menu screen.
+    static Play Open(string[] keys, params string[] records)
     {
-        string dir = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(dir);
-        string[] lines = File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "Resources", "DetectiveBoys.txt"));
-        foreach (var v in values)
-        {
-            string[] f = lines[v.id - 1000].Split('|');
-            f[3] = v.num.ToString();
-            lines[v.id - 1000] = string.Join("|", f);
-        }
-        File.WriteAllLines(Path.Combine(dir, "DetectiveBoys.txt"), lines);
-        var play = new Play(dir).ToMenu();
+        var play = Play.Seeded(records).ToMenu();
         play.Do("Escape", "wait 0.6");
         play.Do(keys);
         play.Do("Ok", "wait 0.6");
@@ -51,7 +41,7 @@ public class CompanionTests : IDisposable
     [Fact]
     public void LuckyDrawTakesFreeCoinAndDiamondPulls()
     {
-        var play = Open(Lucky, (1001, 10000), (1002, 300));
+        var play = Open(Lucky, "1001=10000", "1002=300");
         Assert.Contains("coinLabel  \"免费\"", play.Show("UI Root/PanelChouJiang/TextureBg/niuDanjiCoin/coinBg1"));
         play.Do("Ok", "wait 2.5", "Ok", "wait 0.6", "Right", "Ok", "wait 2.5");
         string five = play.Show("UI Root/PanelHuoDe");
@@ -103,7 +93,7 @@ public class CompanionTests : IDisposable
     [Fact]
     public void VipShowsItsLevelPerksAndBuysOnlyWhenPaid()
     {
-        var play = Open(Vip, (1007, 2));
+        var play = Open(Vip, "1007=2");
         string vip = play.Show("UI Root/PanelVip");
         Assert.Contains("LvLabel  \"2\"", vip);
         Assert.Contains("tequan1\n          Label  \"30\"", vip);
@@ -124,7 +114,7 @@ public class CompanionTests : IDisposable
     [Fact]
     public void CompanionListSummonsTheCardUnderTheCursor()
     {
-        var play = Open(Friends, (1028, 10));
+        var play = Open(Friends, "1028=10");
         play.Do("Up", "Left", "Left", "Left");
         Assert.Contains("\"点击召唤伙伴\"", play.Show("UI Root/PanelFriends/midBar/Scroll View/Grid/friend_xiaoJing"));
         play.Do("Ok", "wait 0.6");
@@ -154,7 +144,7 @@ public class CompanionTests : IDisposable
     [Fact]
     public void CompanionSlotShowsTheLevelAndMaxLevelShardsBecomeCoins()
     {
-        var play = Open(Friends, (1071, 3), (1072, 1), (1074, 19), (1026, 5), (1027, 1), (1028, 3));
+        var play = Open(Friends, "1071=3", "1072=1", "1074=19", "1026=5", "1027=1", "1028=3");
         string slot = play.Show("UI Root/PanelFriends/downBar/NowUse1");
         Assert.Contains("nameLabel  \"哮天\"", slot);
         Assert.Contains("SpriteBg  sprite 5", slot);
@@ -166,7 +156,7 @@ public class CompanionTests : IDisposable
     [Fact]
     public void CompanionDetailLevelsUpEquipsAndClosesBack()
     {
-        var play = Open(Friends, (1027, 1), (1028, 20), (1018, 1), (1074, 1));
+        var play = Open(Friends, "1027=1", "1028=20", "1018=1", "1074=1");
         play.Do("Up", "Left", "Left", "Left", "Ok", "wait 0.6");
         Assert.Contains("LabelName  \"小静\"", play.Show("UI Root/PanelFriendMessage"));
         play.Do("Ok", "wait 0.6");
@@ -195,7 +185,7 @@ public class CompanionTests : IDisposable
     [Fact]
     public void CollectionShowsTheCardsSummonsAndOpensDetails()
     {
-        var play = Open(Friends, (1019, 10), (1027, 1), (1028, 5));
+        var play = Open(Friends, "1019=10", "1027=1", "1028=5");
         play.Do("Down", "Ok", "wait 0.6");
         string cards = play.Show("UI Root/PanelTuJian");
         Assert.Equal(19, cards.Split('\n').Count(l => l.Trim().StartsWith("friend_")));

@@ -8,25 +8,6 @@ using Xunit;
 // loading and results, each from the start by keys.
 public class LevelTests
 {
-    // A game whose save has the given records changed first: "id=num" or "id=num|num1".
-    static Play Seeded(params string[] records)
-    {
-        string dir = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(dir);
-        string[] lines = File.ReadAllLines(Path.Combine(Engine.ResourcesFolder, "DetectiveBoys.txt"));
-        foreach (string r in records)
-        {
-            string[] idValue = r.Split('=');
-            int i = int.Parse(idValue[0]) - 1000;
-            string[] f = lines[i].Split('|'), v = idValue[1].Split('|');
-            f[3] = v[0];
-            if (v.Length > 1) f[4] = v[1];
-            lines[i] = string.Join("|", f);
-        }
-        File.WriteAllLines(Path.Combine(dir, "DetectiveBoys.txt"), lines);
-        return new Play(dir);
-    }
-
     // From the start to the level select (the sign-in of a new day closed first).
     static Play ToLevelSelect(Play play)
     {
@@ -43,7 +24,7 @@ public class LevelTests
     [Fact]
     public void LevelSelectShowsChaptersStarsAndPaysAChest()
     {
-        var play = ToLevelSelect(Seeded("1132=7", "1134=3", "1135=3"));
+        var play = ToLevelSelect(Play.Seeded("1132=7", "1134=3", "1135=3"));
         Assert.Contains("zhangjieLabel  \"普通二\"", play.Show("UI Root/Panel_XuanGuan/topBar"));
         play.Do("Left", "wait 1.2");
         string select = play.Show("UI Root/Panel_XuanGuan");
@@ -61,12 +42,12 @@ public class LevelTests
     [Fact]
     public void ChallengeModeOnlyAfterLevel30()
     {
-        var play = ToLevelSelect(Seeded("1132=30", "1171=1"));
+        var play = ToLevelSelect(Play.Seeded("1132=30", "1171=1"));
         Assert.Contains("\"挑战一\"", play.Show("UI Root/Panel_XuanGuan/topBar"));
         play.Do("Up", "Ok", "wait 0.6");
         Assert.Contains("\"普通一\"", play.Show("UI Root/Panel_XuanGuan/topBar"));
 
-        play = ToLevelSelect(Seeded("1132=29"));
+        play = ToLevelSelect(Play.Seeded("1132=29"));
         play.Do("Up");
         Assert.Contains("button 42", Screen(play));
     }
@@ -89,7 +70,7 @@ public class LevelTests
     [Fact]
     public void ClearedLevelPopupAndSweep()
     {
-        var play = ToLevelSelect(Seeded("1132=2", "1134=3", "1006=1"));
+        var play = ToLevelSelect(Play.Seeded("1132=2", "1134=3", "1006=1"));
         play.Do("Left", "Ok", "wait 0.6");
         string popup = play.Show("UI Root/PanelLevelMessage");
         Assert.Contains("star3  sprite JinStar", popup);
@@ -107,11 +88,11 @@ public class LevelTests
     [Fact]
     public void SweepNeedsVipAndAClearedLevel()
     {
-        var play = ToLevelSelect(Seeded("1132=2", "1134=3"));
+        var play = ToLevelSelect(Play.Seeded("1132=2", "1134=3"));
         play.Do("Left", "Ok", "wait 0.6", "Right", "Ok", "wait 0.1");
         Assert.Contains("激活VIP后才可以扫荡哦", play.Show("UI Root/PanelTiShi"));
 
-        play = ToLevelSelect(Seeded("1132=2", "1134=3", "1006=1"));
+        play = ToLevelSelect(Play.Seeded("1132=2", "1134=3", "1006=1"));
         for (int i = 0; i < 6; i++) play.Do("Ok", "wait 0.4");
         play.Do("Right", "Ok", "wait 0.1");
         Assert.Contains("请先通过关卡", play.Show("UI Root/PanelTiShi"));
@@ -127,7 +108,7 @@ public class LevelTests
         play.Do("Right", "Ok", "wait 0.1");
         Assert.Contains("请先通过上一关", play.Show("UI Root/PanelTiShi"));
 
-        play = ToLevelSelect(Seeded("1004=0|1"));
+        play = ToLevelSelect(Play.Seeded("1004=0|1"));
         play.Do("Ok", "wait 0.1");
         Assert.Contains("体力不足", play.Show("UI Root/PanelTiShi"));
         Assert.Contains("20钻石兑换50体力", play.Show("UI Root/PanelErCi"));
@@ -137,7 +118,7 @@ public class LevelTests
     [Fact]
     public void PreBattleBuysAndGoSpendsStamina()
     {
-        var play = ToLevelSelect(Seeded("1132=2", "1134=3"));
+        var play = ToLevelSelect(Play.Seeded("1132=2", "1134=3"));
         play.Do("Left", "Ok", "wait 0.6", "Ok", "wait 0.6");
         play.Do("Left", "Up", "Up", "Up", "Ok", "wait 0.6");
         string panel = play.Show("UI Root/Panel_ZhanQianZhunBei");
@@ -161,7 +142,7 @@ public class LevelTests
     [Fact]
     public void BonusLevelTakesNoStaminaOncePerDay()
     {
-        var play = ToLevelSelect(Seeded("1132=2", "1134=3"));
+        var play = ToLevelSelect(Play.Seeded("1132=2", "1134=3"));
         play.Do("Up", "Ok", "wait 0.6");
         Assert.Contains("zhiXianLevel", play.Show("UI Root/PanelLevelMessage"));
         play.Do("Ok", "wait 0.6", "Left", "Up", "Up", "Up", "Ok", "wait 0.6", "Right", "Down", "Ok");
@@ -169,7 +150,7 @@ public class LevelTests
         Assert.Equal(1200, play.Saved(1001));
         Assert.Equal(20, play.Saved(1004));
 
-        play = ToLevelSelect(Seeded("1132=2", "1134=3", "1140=1", "1000=" + DateTime.Now.DayOfYear));
+        play = ToLevelSelect(Play.Seeded("1132=2", "1134=3", "1140=1", "1000=" + DateTime.Now.DayOfYear));
         play.Do("Up", "Ok", "wait 0.1");
         Assert.Contains("明天再来挑战吧", play.Show("UI Root/PanelTiShi"));
     }
@@ -178,7 +159,7 @@ public class LevelTests
     [Fact]
     public void EndlessHubClaimsAndGoes()
     {
-        var play = Seeded("1132=7").ToMenu();
+        var play = Play.Seeded("1132=7").ToMenu();
         play.Do("Escape", "wait 0.6", "Down", "Ok", "wait 0.6");
         string hub = play.Show("UI Root/Panel_wuJin");
         Assert.Contains("sprite 黄金三", hub);
@@ -204,7 +185,7 @@ public class LevelTests
     [Fact]
     public void EndlessLockedBeforeChapterOne()
     {
-        var play = Seeded("1132=6").ToMenu();
+        var play = Play.Seeded("1132=6").ToMenu();
         play.Do("Escape", "wait 0.6", "Down", "Ok", "wait 0.1");
         Assert.Contains("完成剧情模式第一章节后才能进入哦", play.Show("UI Root/PanelTiShi"));
     }
@@ -213,7 +194,7 @@ public class LevelTests
     [Fact]
     public void LoadingFillsTheBarIntoTheGame()
     {
-        var play = ToLevelSelect(Seeded("1132=2", "1134=3"));
+        var play = ToLevelSelect(Play.Seeded("1132=2", "1134=3"));
         play.Do("Left", "Ok", "wait 0.6", "Ok", "wait 0.6", "Ok", "wait 2");
         string loading = play.Show("UI Root/Loading");
         Assert.Contains("tipsLabel  \"Tips:", loading);
@@ -273,7 +254,7 @@ public class LevelTests
     [Fact]
     public void AccountLevelUpPopup()
     {
-        var play = ToLevelSelect(Seeded("1131=2", "1244=1"));
+        var play = ToLevelSelect(Play.Seeded("1131=2", "1244=1"));
         string popup = play.Show("UI Root/PanelLVUp");
         Assert.Matches(@"Sprite_ShengJiQianLvBg\s+Label  ""1""", popup);
         Assert.Matches(@"Sprite_ShengJiHouLvBg\s+Label  ""2""", popup);

@@ -59,7 +59,7 @@ public class MenuTests
     [Fact]
     public void StaminaRisesOnTheMenuAndIsKept()
     {
-        var play = new Play(SaveWith("1004|15|1")).ToMenu();
+        var play = Play.Seeded("1004=15|1").ToMenu();
         string bar = play.Do("Escape", "wait 1", "show UI Root/PanelGongNeng/topBar/tiliBg");
         Assert.Contains("tiliNumLabel  \"15/20\"", bar);
         Assert.Contains("timeLabel  \"00:", bar);
@@ -88,11 +88,11 @@ public class MenuTests
     [Fact]
     public void SignInVipMessage()
     {
-        var vip = new Play(SaveWith("1006|1|0")).ToMenu();
+        var vip = Play.Seeded("1006=1|0").ToMenu();
         Assert.Contains("Label_message  \"获得4000金币\"", vip.Do("Ok", "wait 0.5", "show UI Root/PanelTiShi"));
         Assert.Contains("coinNumLabel  \"6000\"", vip.Do("wait 5", "show UI Root/PanelGongNeng"));
 
-        var later = new Play(SaveWith("1132|7|0")).ToMenu();
+        var later = Play.Seeded("1132=7|0").ToMenu();
         string offer = later.Do("Ok", "wait 0.5", "show UI Root/PanelErCi");
         Assert.Contains("screen UIErCi ", offer);
         Assert.Contains("激活VIP将获得更多奖励", offer);
@@ -125,7 +125,7 @@ public class MenuTests
     [Fact]
     public void AccountPanelAtTheLastLevel()
     {
-        var play = new Play(SaveWith("1131|30|0")).ToMenu();
+        var play = Play.Seeded("1131=30|0").ToMenu();
         string account = play.Do("Escape", "wait 1", "Right", "Up", "wait 0.6", "Ok", "wait 0.6", "show UI Root/PanelLvMessageAndSet");
         Assert.Contains("now_lv  \"Lv.30\"", account);
         Assert.Contains("now_tiliMax  \"165\"", account);
@@ -198,20 +198,5 @@ public class MenuTests
         Assert.Contains("player(Clone)  anim", play.Do("wait 0.5", "show"));
         Assert.True(GameManager.GetInstance().IsLiving);
         Assert.Equal(GameController.GameState.Game, GameController._instance.gameState);
-    }
-
-    // A save folder holding the bundled save with some records replaced ("id|num|num1").
-    static string SaveWith(params string[] records)
-    {
-        string dir = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(dir);
-        string[] lines = File.ReadAllLines(Path.Combine(Engine.ResourcesFolder, "DetectiveBoys.txt"));
-        foreach (string r in records)
-        {
-            string[] f = r.Split('|');
-            lines[int.Parse(f[0]) - 1000] = f[0] + "|-|-|" + f[1] + "|" + f[2];
-        }
-        File.WriteAllLines(Path.Combine(dir, "DetectiveBoys.txt"), lines);
-        return dir;
     }
 }

@@ -21,6 +21,26 @@ public sealed class Play
         Scenes.Boot(SaveDir, 1);
     }
 
+    // A game whose save is the bundled one with the given records changed first: "id=num" or
+    // "id=num|num1".
+    public static Play Seeded(params string[] records)
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        string[] lines = File.ReadAllLines(Path.Combine(Engine.ResourcesFolder, "DetectiveBoys.txt"));
+        foreach (string r in records)
+        {
+            string[] idValue = r.Split('=');
+            int i = int.Parse(idValue[0]) - 1000;
+            string[] f = lines[i].Split('|'), v = idValue[1].Split('|');
+            f[3] = v[0];
+            if (v.Length > 1) f[4] = v[1];
+            lines[i] = string.Join("|", f);
+        }
+        File.WriteAllLines(Path.Combine(dir, "DetectiveBoys.txt"), lines);
+        return new Play(dir);
+    }
+
     // Runs host commands, one a line; returns what they print.
     public string Do(params string[] commands)
     {

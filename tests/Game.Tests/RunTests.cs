@@ -51,7 +51,7 @@ public class RunTests
     [Fact]
     public void AnObstacleTakesAHeartAndThePotionGivesItBack()
     {
-        var play = EnterRun(Seeded(1132, 9));
+        var play = EnterRun(Play.Seeded("1132=9"));
         Until(play, () => play.Show("UI Root/Panel_Game/topBarLeft").Contains("hp2"), 8);
         Until(play, () => !play.Show("UI Root/Panel_Game/topBarLeft").Contains("hp2"), 12);
         Assert.Contains("hp1  sprite hp", play.Show("UI Root/Panel_Game/topBarLeft"));
@@ -63,7 +63,7 @@ public class RunTests
     [Fact]
     public void TheFlightItemCarriesThePlayer()
     {
-        var play = EnterRun(Seeded(1132, 10));
+        var play = EnterRun(Play.Seeded("1132=10"));
         Until(play, () => play.Show("player(Clone)").Contains("anim FLY  at -3.5,0"), 20);
         Until(play, () => play.Show("player(Clone)").Contains("anim RUN"), 15);
         Assert.Empty(Engine.Errors);
@@ -73,7 +73,7 @@ public class RunTests
     [Fact]
     public void LevelThirtySevenRunsToItsResults()
     {
-        var play = EnterRun(Seeded(1132, 20), "Down");
+        var play = EnterRun(Play.Seeded("1132=20"), "Down");
         var runner = new Runner();
         Until(play, () =>
         {
@@ -91,7 +91,7 @@ public class RunTests
     [Fact]
     public void TheBossOfLevelSixIsBeatenWithItsOwnBombs()
     {
-        var play = EnterRun(Seeded(1132, 6));
+        var play = EnterRun(Play.Seeded("1132=6"));
         Until(play, () => play.Show("UI Root/HpCount(Clone)").Contains("value 1"), 12);
         Assert.Contains("anim RUN  at 3.5,", play.Show("boss_zhaobao(Clone)"));
         int sent = 0;
@@ -148,7 +148,7 @@ public class RunTests
     [Fact]
     public void FallingUsesFlightFreeRevivesAndRelayBeforeTheUnpaidReviveAndTheResults()
     {
-        var play = EnterRun(Seeded(1132, 7, 1006, 1, 1246, 1, 1247, 1));
+        var play = EnterRun(Play.Seeded("1132=7", "1006=1", "1246=1", "1247=1"));
         string[] messages = { "死亡冲刺500米", "vip免费复活", "伙伴接力" };
         foreach (string message in messages)
             Until(play, () => play.Show("UI Root/Panel_Game/playerMesBg").Contains(message), 40);
@@ -191,7 +191,7 @@ public class RunTests
     [Fact]
     public void EndlessFillsTheBoxBarIntoSkyPhasesAndBackToTheGround()
     {
-        var play = Seeded(1132, 7, 1006, 1, 1007, 3).ToMenu();
+        var play = Play.Seeded("1132=7", "1006=1", "1007=3").ToMenu();
         play.Do("Escape", "wait 1", "Down", "wait 0.6");
         Confirm(play);
         var runner = new Runner();
@@ -226,7 +226,7 @@ public class RunTests
     [Fact]
     public void CompanionsInTheSlotsFillTheirGaugesAndFireTheirSkills()
     {
-        var play = EnterRun(Seeded(1132, 9, 1074, 13, 1075, 16, 1076, 10, 1062, 5, 1044, 5));
+        var play = EnterRun(Play.Seeded("1132=9", "1074=13", "1075=16", "1076=10", "1062=5", "1044=5"));
         Until(play, () => play.Show("UI Root/Panel_Game/downBar").Contains("huoban1  sprite wangkeye"), 1);
         Assert.Contains("huoban3  sprite zhangbiao", play.Show("UI Root/Panel_Game/downBar"));
         Until(play, () => play.Show("UI Root/Panel_Game/friendMesBg1").Contains("\"增加50分\""), 20);
@@ -303,22 +303,6 @@ public class RunTests
             }
         }
         return false;
-    }
-
-    // A game whose save holds the given records (id, num) before it starts.
-    static Play Seeded(params int[] idNum)
-    {
-        string dir = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(dir);
-        string[] lines = File.ReadAllLines(Path.Combine(Engine.ResourcesFolder, "DetectiveBoys.txt"));
-        for (int i = 0; i < idNum.Length; i += 2)
-        {
-            string[] f = lines[idNum[i] - 1000].Split('|');
-            f[3] = idNum[i + 1].ToString(CultureInfo.InvariantCulture);
-            lines[idNum[i] - 1000] = string.Join("|", f);
-        }
-        File.WriteAllLines(Path.Combine(dir, "DetectiveBoys.txt"), lines);
-        return new Play(dir);
     }
 
     // From the start through the story button, the given keys in level select, then confirms

@@ -6,20 +6,10 @@ using Xunit;
 // Jobs 10-14: store, gift packs, daily tasks, achievements, characters.
 public class StoreTests
 {
-    // The main menu of a game whose save is the seed save with the given (id, num) values.
-    static Play Menu(params (int id, int num)[] values)
+    // The main menu of a game whose save first holds the given records (Play.Seeded).
+    static Play Menu(params string[] records)
     {
-        string dir = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
-        string[] lines = File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "Resources", "DetectiveBoys.txt"));
-        foreach (var v in values)
-        {
-            string[] f = lines[v.id - 1000].Split('|');
-            f[3] = v.num.ToString();
-            lines[v.id - 1000] = string.Join("|", f);
-        }
-        Directory.CreateDirectory(dir);
-        File.WriteAllLines(Path.Combine(dir, "DetectiveBoys.txt"), lines);
-        var play = new Play(dir).ToMenu();
+        var play = Play.Seeded(records).ToMenu();
         if (play.Show("UI Root/PanelQiandao").Contains("screen UIQiandao")) play.Do("Escape", "wait 0.6");
         return play;
     }
@@ -36,7 +26,7 @@ public class StoreTests
     [Fact]
     public void StoreSellsCoinsStaminaAndFragments()
     {
-        var play = Menu((1002, 100));
+        var play = Menu("1002=100");
         play.Do(toStore);
         play.Do("Right", "Right", "Ok", "wait 0.6");
         Assert.Contains("\"50钻石兑换10000金币\"", play.Show("UI Root/PanelErCi"));
@@ -167,14 +157,14 @@ public class StoreTests
     [Fact]
     public void ActivityChestPaysOnceADay()
     {
-        var play = Menu((1000, DateTime.Now.DayOfYear), (1078, 15));
+        var play = Menu("1000=" + DateTime.Now.DayOfYear, "1078=15");
         play.Do("Up", "Up", "Right", "Ok", "wait 0.6", "Left", "Up", "Ok");
         Assert.Contains("\"获得金币1000个\"", Tip(play));
         play.Do("wait 2.1", "Ok");
         Assert.Contains("\"已领取，明天再来哦\"", Tip(play));
         Assert.Equal(3000, play.Saved(1001));
 
-        play = Menu((1078, 15));
+        play = Menu("1078=15");
         play.Do("Up", "Up", "Right", "Ok", "wait 0.6", "Left", "Up", "Ok");
         Assert.Contains("\"活跃度不够哦，赶快去完成任务积累吧\"", Tip(play));
     }
@@ -184,7 +174,7 @@ public class StoreTests
     [Fact]
     public void AchievementsAreClaimedFromTheRowsUnderTheCursor()
     {
-        var play = Menu((1094, 1), (1117, 1), (1122, 1));
+        var play = Menu("1094=1", "1117=1", "1122=1");
         play.Do("Up", "Up", "Right", "Right", "Ok", "wait 0.6", "Ok");
         Assert.Contains("\"恭喜获得金币5000\"", Tip(play));
         play.Do("wait 2.1", "Down", "Down", "Down");
@@ -205,7 +195,7 @@ public class StoreTests
     [Fact]
     public void HeroLevelsUpIsBoughtAndShowsItsSkills()
     {
-        var play = Menu((1002, 499));
+        var play = Menu("1002=499");
         play.Do("Left", "Ok", "wait 0.6", "Ok", "wait 0.1");
         string hero = play.Show("UI Root/PanelJueSe");
         Assert.Contains("Label_lvNum  \"2/5\"", hero);
