@@ -41,8 +41,17 @@ public static class Program
         return 0;
     }
 
-    // Carries out one command; returns what it prints.
+    // Carries out one command; returns what it prints, then each platform call (payment request,
+    // request) that the command caused, as "platform: pay(9)".
     public static string Run(string line)
+    {
+        int calls = AndroidJavaObject.Calls.Count;
+        string text = Command(line);
+        for (int i = calls; i < AndroidJavaObject.Calls.Count; i++) text += "platform: " + AndroidJavaObject.Calls[i] + "\n";
+        return text;
+    }
+
+    static string Command(string line)
     {
         string[] words = line.Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
         if (words.Length == 0) return "";

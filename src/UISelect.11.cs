@@ -143,7 +143,7 @@ public partial class UISelect : MonoBehaviour {
     /// </summary>
     void CloseGame()
     {
-        isUpdateData = true;//保证数据保存
+        UpdateData();//保证数据保存
         Application.Quit();
     }
     /// <summary>

@@ -1218,31 +1218,67 @@ public partial class UISelect : MonoBehaviour
 			UIManager._instance.nowUIShow = UIManager.NowUIShow.UIShowJiangLi;//显示道具奖励
 			showJiangli.ShowOnFriend (_id, false, "小伙伴：" + friendAdd.nameLabelArrays () [_id - 1]);
 			btn_num = jilu_btn_num;
-		} else if (friendAdd.FriendID () [_id - 1] != 0 && _lv >= 5) {
-			UIManager._instance.ShowTiSHi ("已满级");
 		} else if (friendAdd.FriendID () [_id - 1] != 0 && friendAdd.FriendNum () [_id - 1] >= friendAdd.NumLvUp () [_lv - 1]) {
 			//升阶：碎片按当前等级扣除
 			SuiPianNum (_id, -friendAdd.NumLvUp () [_lv - 1]);
 			switch (_id) {
-			case 1: UIValue.GetInstance ().FriendXiaoPangLv++; break;
-			case 2: UIValue.GetInstance ().FriendXiaoYongLv++; break;
-			case 3: UIValue.GetInstance ().FriendXiaoZhiLv++; break;
-			case 4: UIValue.GetInstance ().FriendXiaoJingLv++; break;
-			case 5: UIValue.GetInstance ().FriendXiaoChuangLv++; break;
-			case 6: UIValue.GetInstance ().FriendJiangMengXueLv++; break;
-			case 7: UIValue.GetInstance ().FriendHeJunDaoLv++; break;
-			case 8: UIValue.GetInstance ().FriendLiBinLv++; break;
-			case 9: UIValue.GetInstance ().FriendHuangJingLv++; break;
-			case 10: UIValue.GetInstance ().FriendZhangBiaoLv++; break;
-			case 11: UIValue.GetInstance ().FriendXiaoMeiLv++; break;
-			case 12: UIValue.GetInstance ().FriendXiaoYanLv++; break;
-			case 13: UIValue.GetInstance ().FriendWangKeYeLv++; break;
-			case 14: UIValue.GetInstance ().FriendLiYongLv++; break;
-			case 15: UIValue.GetInstance ().FriendXiaoYuanLv++; break;
-			case 16: UIValue.GetInstance ().FriendXiaoLanLv++; break;
-			case 17: UIValue.GetInstance ().FriendHuaMoSiLv++; break;
-			case 18: UIValue.GetInstance ().FriendJingZhangLv++; break;
-			case 19: UIValue.GetInstance ().FriendXiaoTianLv++; break;
+			case 1:
+				UIValue.GetInstance ().FriendXiaoPangLv++;
+				break;
+			case 2:
+				UIValue.GetInstance ().FriendXiaoYongLv++;
+				break;
+			case 3:
+				UIValue.GetInstance ().FriendXiaoZhiLv++;
+				break;
+			case 4:
+				UIValue.GetInstance ().FriendXiaoJingLv++;
+				break;
+			case 5:
+				UIValue.GetInstance ().FriendXiaoChuangLv++;
+				break;
+			case 6:
+				UIValue.GetInstance ().FriendJiangMengXueLv++;
+				break;
+			case 7:
+				UIValue.GetInstance ().FriendHeJunDaoLv++;
+				break;
+			case 8:
+				UIValue.GetInstance ().FriendLiBinLv++;
+				break;
+			case 9:
+				UIValue.GetInstance ().FriendHuangJingLv++;
+				break;
+			case 10:
+				UIValue.GetInstance ().FriendZhangBiaoLv++;
+				break;
+			case 11:
+				UIValue.GetInstance ().FriendXiaoMeiLv++;
+				break;
+			case 12:
+				UIValue.GetInstance ().FriendXiaoYanLv++;
+				break;
+			case 13:
+				UIValue.GetInstance ().FriendWangKeYeLv++;
+				break;
+			case 14:
+				UIValue.GetInstance ().FriendLiYongLv++;
+				break;
+			case 15:
+				UIValue.GetInstance ().FriendXiaoYuanLv++;
+				break;
+			case 16:
+				UIValue.GetInstance ().FriendXiaoLanLv++;
+				break;
+			case 17:
+				UIValue.GetInstance ().FriendHuaMoSiLv++;
+				break;
+			case 18:
+				UIValue.GetInstance ().FriendJingZhangLv++;
+				break;
+			case 19:
+				UIValue.GetInstance ().FriendXiaoTianLv++;
+				break;
 			}
 			UIManager._instance.PlaySound (1);
 		} else {

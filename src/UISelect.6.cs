@@ -153,28 +153,72 @@ public partial class UISelect : MonoBehaviour{
 		if (publicTime > 0.5f) {
 			if (Input.GetKeyUp(KeyCode.Return) || Input.GetKeyUp(KeyCode.KeypadEnter) || Input.GetKeyUp(UIValue.GetInstance().KeyCodeTen())) {
 				switch (btn_num) {
-				case 0: ClickStoreBuy1(gameObject); break;
-				case 1: ClickStoreBuy2(gameObject); break;
-				case 2: ClickStoreBuy3(gameObject); break;
-				case 3: ClickStoreBuy4(gameObject); break;
-				case 4: ClickStoreBuy5(gameObject); break;
-				case 5: ClickStoreBuy6(gameObject); break;
-				case 6: ClickStoreBuy7(gameObject); break;
-				case 7: ClickStoreBuy8(gameObject); break;
-				case 8: ClickStoreBuy9(gameObject); break;
-				case 9: ClickStoreBuy10(gameObject); break;
-				case 10: ClickStoreBuy11(gameObject); break;
-				case 11: ClickStoreBuy12(gameObject); break;
-				case 12: ClickStoreBuy13(gameObject); break;
-				case 13: ClickStoreBuy14(gameObject); break;
-				case 14: ClickStoreBuy15(gameObject); break;
-				case 15: ClickStoreBuy16(gameObject); break;
-				case 16: ClickStoreTeQuan(gameObject); break;
-				case 17: ClickStoreShuaXin(gameObject); break;
-				case 18: ClickStoreCoin(gameObject); break;
-				case 19: ClickStoreZuanShi(gameObject); break;
-				case 20: ClickStoreTili(gameObject); break;
-				case 21: ClickStoreClose(gameObject); break;
+				case 0:
+					ClickStoreBuy1(gameObject);
+					break;
+				case 1:
+					ClickStoreBuy2(gameObject);
+					break;
+				case 2:
+					ClickStoreBuy3(gameObject);
+					break;
+				case 3:
+					ClickStoreBuy4(gameObject);
+					break;
+				case 4:
+					ClickStoreBuy5(gameObject);
+					break;
+				case 5:
+					ClickStoreBuy6(gameObject);
+					break;
+				case 6:
+					ClickStoreBuy7(gameObject);
+					break;
+				case 7:
+					ClickStoreBuy8(gameObject);
+					break;
+				case 8:
+					ClickStoreBuy9(gameObject);
+					break;
+				case 9:
+					ClickStoreBuy10(gameObject);
+					break;
+				case 10:
+					ClickStoreBuy11(gameObject);
+					break;
+				case 11:
+					ClickStoreBuy12(gameObject);
+					break;
+				case 12:
+					ClickStoreBuy13(gameObject);
+					break;
+				case 13:
+					ClickStoreBuy14(gameObject);
+					break;
+				case 14:
+					ClickStoreBuy15(gameObject);
+					break;
+				case 15:
+					ClickStoreBuy16(gameObject);
+					break;
+				case 16:
+					ClickStoreTeQuan(gameObject);
+					break;
+				case 17:
+					ClickStoreShuaXin(gameObject);
+					break;
+				case 18:
+					ClickStoreCoin(gameObject);
+					break;
+				case 19:
+					ClickStoreZuanShi(gameObject);
+					break;
+				case 20:
+					ClickStoreTili(gameObject);
+					break;
+				case 21:
+					ClickStoreClose(gameObject);
+					break;
 				}
 			}
 			if (Input.GetKeyUp(KeyCode.Escape)) {

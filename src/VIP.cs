@@ -100,14 +100,14 @@ public class VIP : MonoBehaviour {
 	void ShowVipMessage(){
 		vipLvLabel.text=UIValue.GetInstance().VipLv.ToString();
 		// VipNum 0 means not yet a member: the prompt offers joining and the button shows the
-		// activate sprite. Non-zero values below 3 offer an upgrade, and 3 or more reads as max
-		// level.
+		// activate sprite. A member below VipMax is offered an upgrade, and at VipMax it reads as
+		// max level.
 		if(UIValue.GetInstance().VipNum==0){                           //没有是vip，现在充值
 			nextLvTakeLabel.text="充值"+UIValue.GetInstance().AllJiage[0]+UIValue.GetInstance().Danwei+"成为VIP";
 			btnSprite.spriteName="jihuoVIP";
 		}else{                                                         //已经是VIP，现在充值检查是否已经最高级vip
 			btnSprite.spriteName="3";
-			if(UIValue.GetInstance().VipNum<3){
+			if(UIValue.GetInstance().VipLv<UIValue.GetInstance().VipMax){
 				nextLvTakeLabel.text="充值"+UIValue.GetInstance().AllJiage[0]+UIValue.GetInstance().Danwei+"升级VIP";
 			}else{
 				nextLvTakeLabel.text="已满级";

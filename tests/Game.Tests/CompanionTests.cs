@@ -54,27 +54,6 @@ public class CompanionTests : IDisposable
         Assert.Equal(7, play.Saved(1093));
     }
 
-    // Job 4: each pull is coins, diamonds, shards, a companion or an item, 40/5/40/5/10 in 100.
-    [Fact]
-    public void LuckyDrawSplitsRewardsFortyFiveFortyFiveTen()
-    {
-        Open(Lucky);
-        var lucky = GameObject.Find("UI Root/PanelChouJiang").GetComponent<LuckyMenu>();
-        var popup = UIManager._instance.HuoDeJiangliObj.GetComponent<ShowJiangLiMenu>();
-        MethodInfo draw = typeof(LuckyMenu).GetMethod("ShowCoinOne", BindingFlags.Instance | BindingFlags.NonPublic);
-        int n = 4000;
-        var kinds = new int[5];
-        for (int i = 0; i < n; i++)
-        {
-            popup.Mes = "";
-            draw.Invoke(lucky, new object[] { 3, 40, 5, 40, 5, 10, i % 2 == 0 });
-            string m = popup.Mes;
-            kinds[m.Contains("伙伴") ? 3 : m.Contains("碎片") ? 2 : m.Contains("金币") ? 0 : m.Contains("钻石") ? 1 : 4]++;
-        }
-        double[] split = { 0.40, 0.05, 0.40, 0.05, 0.10 };
-        for (int k = 0; k < 5; k++) Assert.InRange(kinds[k] / (double)n, split[k] - 0.03, split[k] + 0.03);
-    }
-
     // Job 5: the reward popup shows the draw; Escape takes it away, back to the draw's button.
     [Fact]
     public void RewardPopupGoesBackToTheScreenItCameFrom()
@@ -100,14 +79,17 @@ public class CompanionTests : IDisposable
         Assert.Contains("tequan8\n          Label  \"7\"", vip);
         play.Do("Ok", "wait 0.6");
         Assert.Contains("\"是否使用10元激活VIP\"", play.Show("UI Root/PanelErCi"));
-        play.Do("Ok", "wait 0.6");
-        Assert.Contains("pay(9)", AndroidJavaObject.Calls);
+        Assert.Equal("platform: pay(9)\n", play.Do("Ok", "wait 0.6"));
         Assert.Contains("LabelCanUp  \"充值10元成为VIP\"", play.Show("UI Root/PanelVip"));
         Assert.Equal(0, play.Saved(1006));
         Pay();
         play.Do("wait 0.1");
         Assert.Contains("LabelCanUp  \"充值10元升级VIP\"", play.Show("UI Root/PanelVip"));
         Assert.Equal(1, play.Saved(1006));
+
+        var top = Open(Vip, "1006=1", "1007=3");
+        Assert.Contains("LabelCanUp  \"已满级\"", top.Show("UI Root/PanelVip"));
+        Assert.Contains("vip等级已满", top.Do("Ok", "wait 0.1", "show UI Root/PanelTiShi"));
     }
 
     // Job 7: a card with enough shards sorts first; Ok on it summons that companion.

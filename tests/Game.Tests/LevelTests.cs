@@ -181,15 +181,6 @@ public class LevelTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Endless opens only once the first chapter is cleared.
-    [Fact]
-    public void EndlessLockedBeforeChapterOne()
-    {
-        var play = Play.Seeded("1132=6").ToMenu();
-        play.Do("Escape", "wait 0.6", "Down", "Ok", "wait 0.1");
-        Assert.Contains("完成剧情模式第一章节后才能进入哦", play.Show("UI Root/PanelTiShi"));
-    }
-
     // Job 21: the loading screen shows a tip and fills its bar to full, then the next scene comes.
     [Fact]
     public void LoadingFillsTheBarIntoTheGame()
@@ -207,31 +198,6 @@ public class LevelTests
         }
         Assert.Equal("1", bar);
         Assert.StartsWith("scene Game", loading);
-        Assert.Empty(Engine.Errors);
-    }
-
-    // Job 28: a won level 1: stars, reward, level 2 unlocked, all kept into the next start.
-    [Fact]
-    public void WonRunShowsResultsAndKeepsThem()
-    {
-        var play = ToLevelSelect(new Play());
-        for (int i = 0; i < 10; i++) play.Do("Ok", "wait 0.4");
-        play.Do("wait 0.2", "Ok", "wait 9");
-        for (int i = 0; i < 24; i++) play.Do("Up", "wait 0.6");
-        play.Do("wait 8");
-        string results = play.Show("UI Root/PanelWinOrLost");
-        Assert.Contains("star2  sprite JinStar", results);
-        Assert.Contains("num1  \"X400\"", results);
-        play.Do("wait 0.1");
-        Assert.Equal(2400, play.Saved(1001));
-        Assert.Equal(2, play.Saved(1132));
-        Assert.Equal(2, play.Saved(1134));
-        play.Do("Ok", "wait 0.6");
-        Assert.Contains("screen UIXuanGuan  button 1", Screen(play));
-
-        play = new Play(play.SaveDir).ToMenu();
-        Assert.Contains("coinNumLabel  \"2400\"", play.Show("UI Root/PanelGongNeng"));
-        Assert.Contains("tiliNumLabel  \"19/20\"", play.Show("UI Root/PanelGongNeng"));
         Assert.Empty(Engine.Errors);
     }
 

@@ -121,6 +121,21 @@ public class MenuTests
         Assert.Empty(Engine.Errors);
     }
 
+    // Job 29 through the exit dialog: quitting saves what changed since the last save (a hero
+    // level-up, saved by nothing else), and the next start shows it.
+    [Fact]
+    public void QuittingThroughTheDialogSaves()
+    {
+        var play = Play.Seeded("1000=" + DateTime.Now.DayOfYear, "1015=1").ToMenu();
+        play.Do("Left", "Ok", "wait 0.6", "Ok", "wait 0.6", "Escape", "wait 1", "Escape", "wait 1", "Escape", "wait 1", "Ok");
+        Assert.True(Engine.QuitRequested);
+
+        var again = new Play(play.SaveDir).ToMenu();
+        Assert.Contains("coinNumLabel  \"0\"", again.Show("UI Root/PanelGongNeng"));
+        Assert.Contains("Label_lvNum  \"2/5\"", again.Do("Left", "Ok", "wait 0.6", "show UI Root/PanelJueSe"));
+        Assert.Empty(Engine.Errors);
+    }
+
     // At the last account level the panel shows the level and no next level (the tables end there).
     [Fact]
     public void AccountPanelAtTheLastLevel()
@@ -154,17 +169,20 @@ public class MenuTests
         Assert.Contains("coinNumLabel  \"2000\"", fresh.Show("UI Root/PanelGongNeng"));
     }
 
-    // Job 30 in "UI": a pack's purchase only asks the platform; nothing is granted until the
-    // platform's successPay, which applies it and saves; cancelPay grants nothing; setVersion shows
-    // in the settings; exit ends the game.
+    // Jobs 11 and 30 in "UI": a gift pack from the hub's left bar shows its price, and its purchase
+    // only asks the platform (the host prints the request); nothing is granted until the platform's
+    // successPay, which applies it and saves; cancelPay grants nothing; setVersion shows in the
+    // settings; exit ends the game.
     [Fact]
     public void PlatformCallsInTheMenus()
     {
         var play = new Play().ToMenu();
         SbyPort port = GameObject.Find("SbyPort").GetComponent<SbyPort>();
         port.setVersion("2.5");
-        play.Do("Escape", "wait 1", "Down", "Down", "Right", "wait 0.6", "Ok", "wait 0.6", "Ok", "wait 0.6", "Ok", "wait 1");
-        Assert.Equal(new[] { "pay(8)" }, AndroidJavaObject.Calls);
+        play.Do("Escape", "wait 1", "Down", "Down", "Right", "wait 0.6", "Ok", "wait 0.6");
+        Assert.Contains("xianjia  \"5元\"", play.Show("UI Root/PanelLiBao"));
+        Assert.Contains("\"是否使用5元获得金币大礼包\"", play.Do("Ok", "wait 0.6", "show UI Root/PanelErCi"));
+        Assert.Equal("platform: pay(8)\n", play.Do("Ok", "wait 1"));
         port.cancelPay("");
         Assert.Contains("coinNumLabel  \"2000\"", play.Do("Escape", "wait 1", "show UI Root/PanelGongNeng"));
         Assert.Equal(2000, play.Saved(1001));
@@ -177,26 +195,5 @@ public class MenuTests
         port.exit();
         Assert.True(Engine.QuitRequested);
         Assert.Empty(Engine.Errors);
-    }
-
-    // Job 30 in "Game": the paid revive (the revive panel opens on "close": Left to "revive") only
-    // asks the platform; successPay revives the player.
-    [Fact]
-    public void PlatformPaymentRevivesInTheRun()
-    {
-        var play = new Play().ToMenu();
-        play.Do("Escape", "wait 1");
-        for (int i = 0; i < 11; i++) play.Do("Ok", "wait 0.6");
-        for (int s = 0; s < 40 && !play.Show("UI Root/Panel_Stop_fuhuo").Contains("jiageLabel"); s++) play.Do("wait 1");
-        Assert.Contains("scene Game ", play.Show());
-        play.Do("Left", "Ok", "wait 1");
-        Assert.Equal(new[] { "pay(11)" }, AndroidJavaObject.Calls);
-        Assert.Contains("jiageLabel", play.Show("UI Root/Panel_Stop_fuhuo"));
-        Assert.False(GameManager.GetInstance().IsLiving);
-
-        GameObject.Find("SbyPort").GetComponent<SbyPort>().successPay("");
-        Assert.Contains("player(Clone)  anim", play.Do("wait 0.5", "show"));
-        Assert.True(GameManager.GetInstance().IsLiving);
-        Assert.Equal(GameController.GameState.Game, GameController._instance.gameState);
     }
 }

@@ -9,8 +9,9 @@ using Xunit;
 // companions, pause and death.
 public class RunTests
 {
-    // Job 22: level 1 from the countdown to the results - HUD, slide, jump and double jump over the
-    // two gaps, coins and clues, the finish.
+    // Jobs 22 and 28: level 1 from the countdown to the results - HUD, slide, jump and double jump
+    // over the two gaps, coins and clues, the finish; stars, reward, level 2 unlocked, all kept into
+    // the next start.
     [Fact]
     public void LevelOneRunsFromTheCountdownToTheResults()
     {
@@ -44,6 +45,16 @@ public class RunTests
         string results = play.Show("UI Root/PanelWinOrLost");
         Assert.Contains("star3  sprite JinStar", results);
         Assert.Contains("\"搜集线索2\"", results);
+        Assert.Contains("num1  \"X400\"", results);
+        Assert.Equal(2400, play.Saved(1001));
+        Assert.Equal(2, play.Saved(1132));
+        Assert.Equal(3, play.Saved(1134));
+        play.Do("Ok", "wait 0.6");
+        Assert.Contains("screen UIXuanGuan  button 1", play.Show("UI Root/Panelceshi"));
+
+        play = new Play(play.SaveDir).ToMenu();
+        Assert.Contains("coinNumLabel  \"2400\"", play.Show("UI Root/PanelGongNeng"));
+        Assert.Contains("tiliNumLabel  \"19/20\"", play.Show("UI Root/PanelGongNeng"));
         Assert.Empty(Engine.Errors);
     }
 

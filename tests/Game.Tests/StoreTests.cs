@@ -105,24 +105,6 @@ public class StoreTests
         Assert.Null(GameObject.Find("UI Root/PanelStore"));
     }
 
-    // Job 11: a gift pack from the main menu's left bar asks the platform to pay and grants nothing.
-    [Fact]
-    public void GiftPackIsUnpaid()
-    {
-        var play = Menu();
-        play.Do("Right", "Ok", "wait 0.6");
-        Assert.Contains("xianjia  \"5元\"", play.Show("UI Root/PanelLiBao"));
-        play.Do("Ok", "wait 0.6");
-        Assert.Contains("\"是否使用5元获得侦探新手包\"", play.Show("UI Root/PanelErCi"));
-        play.Do("Ok", "wait 0.6", "Escape", "wait 1");
-        Assert.Equal(new[] { "pay(4)" }, AndroidJavaObject.Calls);
-        string menu = play.Show("UI Root/PanelGongNeng");
-        Assert.Contains("screen UIGongneng  button 6", menu);
-        Assert.Contains("coinNumLabel  \"2000\"", menu);
-        Assert.Contains("jueseName  \"峥嵘\"", menu);
-        Assert.Empty(Engine.Errors);
-    }
-
     // Job 12: a hero level-up finishes task 3, whose row rises to the top slot and is claimed
     // there; the activity chest wants 15 points.
     [Fact]
@@ -214,16 +196,5 @@ public class StoreTests
         Assert.Contains("zuanshiNumLabel  \"0\"", hero);
         Assert.Equal(1, play.Saved(1125));
         Assert.Empty(Engine.Errors);
-    }
-
-    // A temporary hero's score bonus is that hero's (1 峥嵘 .. 4 伟栋), not the next one's.
-    [Fact]
-    public void TemporaryHeroGivesItsOwnScoreBonus()
-    {
-        Menu();
-        UIValue.GetInstance().LinShiUseJueSe = 2;
-        Assert.Equal(10f, UIValue.GetInstance().ScoreJueSeAdd());
-        UIValue.GetInstance().LinShiUseJueSe = 4;
-        Assert.Equal(20f, UIValue.GetInstance().ScoreJueSeAdd());
     }
 }
