@@ -286,19 +286,19 @@ public static class Scenes
             case "dici":
                 ob.obstacleType = ObstacleType.dici;
                 Box(go, 0.8f, 0.4f, true, 0, 0.2f);
-                Sensor(go, "sensor", 1, 2, true, 1.5f, 1);
+                Sensor(go, "sensor", 1, 2, true, -1.5f, 1);
                 break;
             case "dihuo": ob.obstacleType = ObstacleType.dihuo; Box(go, 0.8f, 0.6f, true, 0, 0.3f); break;
             case "ciqiu":
                 ob.obstacleType = ObstacleType.ciqiu;
                 Box(go, 0.8f, 0.8f, true);
-                Sensor(go, "sensor", 1, 2, true, 1.5f, 0);
+                Sensor(go, "sensor", 1, 2, true, -1.5f, 0);
                 break;
             case "denglong":
                 ob.obstacleType = ObstacleType.denglong;
                 Body(go, true);
                 Box(go, 0.6f, 0.8f, false);
-                Sensor(go, "sensor", 1, 6, true, 4, -3);
+                Sensor(go, "sensor", 1, 6, true, -4, -3);
                 break;
             case "huoqiu": ob.obstacleType = ObstacleType.huoqiu; Body(go, false); Box(go, 0.6f, 0.6f, false); break;
             case "shuzhu_start":

@@ -84,10 +84,12 @@ namespace Spine.Unity
             get { return animationName; }
             set
             {
-                // Setting the playing animation again changes nothing; Reset restarts it.
+                // Setting the playing animation again changes nothing; Reset restarts it. Another
+                // animation replaces what was queued on the track.
                 if (animationName == value) return;
                 animationName = value;
                 time = 0f;
+                state.queue.Clear();
             }
         }
 
@@ -109,7 +111,8 @@ namespace Spine.Unity
             if (!loop && time >= 1f && state.queue.Count > 0)
             {
                 TrackEntry next = state.queue.Dequeue();
-                AnimationName = next.name;
+                animationName = next.name;
+                time = 0f;
                 loop = next.loop;
             }
         }

@@ -25,19 +25,19 @@ public class RunTests
         Assert.Contains("hp2  sprite hp", hud);
         Assert.DoesNotContain("hp3", hud);
 
-        Until(play, () => Progress(play) >= 0.05f, 6);
-        play.Do("hold Down", "wait 0.3");
-        Assert.Contains("anim DOWN", play.Show("player(Clone)"));
-        play.Do("release Down", "wait 0.3");
-        Assert.Contains("anim RUN", play.Show("player(Clone)"));
-
-        Until(play, () => Progress(play) >= 0.19f, 3);
+        Until(play, () => Progress(play) >= 0.19f, 9);
         play.Do("Up", "wait 0.2");
         Assert.Contains("anim JUMP ", play.Show("player(Clone)"));
         Until(play, () => Progress(play) >= 0.37f, 4);
         play.Do("Up", "wait 0.3", "Up", "wait 0.1");
         Assert.Contains("anim JUMP_2", play.Show("player(Clone)"));
-        play.Do("wait 2");
+        Until(play, () => Ahead(play, "shuzhu") < -1.5f, 4);
+        play.Do("hold Down", "wait 0.3");
+        Assert.Contains("anim DOWN", play.Show("player(Clone)"));
+        Until(play, () => Ahead(play, "shuzhu") < -4.5f, 2);
+        Assert.Contains("anim DOWN  at -3.5,", play.Show("player(Clone)"));
+        play.Do("release Down", "wait 0.3");
+        Assert.Contains("anim RUN", play.Show("player(Clone)"));
         Assert.True(Number(play.Show("UI Root/Panel_Game/topBarLeft"), "scoreLabel") > 0);
 
         Until(play, () => play.Show("Main Camera").StartsWith("scene UI"), 20);
@@ -55,6 +55,62 @@ public class RunTests
         play = new Play(play.SaveDir).ToMenu();
         Assert.Contains("coinNumLabel  \"2400\"", play.Show("UI Root/PanelGongNeng"));
         Assert.Contains("tiliNumLabel  \"19/20\"", play.Show("UI Root/PanelGongNeng"));
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Level 1 standing under the hanging pillar: it pushes the runner back until x -7 ends the run.
+    [Fact]
+    public void APillarPushesAStandingRunnerBack()
+    {
+        var play = EnterRun(new Play());
+        Until(play, () => Progress(play) >= 0.19f, 15);
+        play.Do("Up");
+        Until(play, () => Progress(play) >= 0.37f, 4);
+        play.Do("Up", "wait 0.3", "Up");
+        Until(play, () => Ahead(play, "shuzhu") < -3.5f, 6);
+        Assert.True(Number(play.Show("player(Clone)"), "at") < -3.8f);
+        Until(play, () => play.Show("UI Root/Panel_Stop_fuhuo").Contains("jiageLabel"), 4);
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Level 11: a spiked ball takes a heart from a standing runner, not from one that jumps it;
+    // level 4: ground spikes take one from a standing runner.
+    [Fact]
+    public void BallsAndSpikesHurtAStandingRunnerNotAJumpingOne()
+    {
+        var play = EnterRun(Play.Seeded("1132=11"));
+        Until(play, () => Ahead(play, "ciqiu") < -3.5f, 30);
+        Assert.Contains("hp1  sprite hp", play.Show("UI Root/Panel_Game/topBarLeft"));
+        Assert.DoesNotContain("hp2", play.Show("UI Root/Panel_Game/topBarLeft"));
+        Until(play, () => Ahead(play, "ciqiu") > 0, 4);
+        Until(play, () => Ahead(play, "ciqiu") < -2f, 20);
+        play.Do("Up");
+        Until(play, () => Ahead(play, "ciqiu") < -5f, 3);
+        Assert.Contains("hp1  sprite hp", play.Show("UI Root/Panel_Game/topBarLeft"));
+
+        play = EnterRun(Play.Seeded("1132=4"));
+        Until(play, () => Ahead(play, "dici") < -3.5f, 30);
+        Assert.DoesNotContain("hp2", play.Show("UI Root/Panel_Game/topBarLeft"));
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Level 12: bombs sent back with Return, two quick attacks as the card wave comes, then a slide
+    // held under it keeps both hearts.
+    [Fact]
+    public void ASlideAfterAttacksPassesUnderTheCards()
+    {
+        var play = EnterRun(Play.Seeded("1132=12"));
+        int sent = 0;
+        Until(play, () =>
+        {
+            if (ReturnBomb(play)) sent++;
+            return Ahead(play, "puke") < 2.3f;
+        }, 30);
+        Assert.True(sent > 0);
+        play.Do("Return", "wait 0.1", "Return", "hold Down");
+        Until(play, () => Ahead(play, "puke") < -5f, 4);
+        play.Do("release Down");
+        Assert.Contains("hp2  sprite hp", play.Show("UI Root/Panel_Game/topBarLeft"));
         Assert.Empty(Engine.Errors);
     }
 
@@ -241,6 +297,8 @@ public class RunTests
         Until(play, () => play.Show("UI Root/Panel_Game/downBar").Contains("huoban1  sprite wangkeye"), 1);
         Assert.Contains("huoban3  sprite zhangbiao", play.Show("UI Root/Panel_Game/downBar"));
         Until(play, () => play.Show("UI Root/Panel_Game/friendMesBg1").Contains("\"增加50分\""), 20);
+        Until(play, () => Ahead(play, "ciqiu") < -2f, 15);
+        play.Do("Up");
         Until(play, () => Number(play.Show("UI Root/Panel_Game/downBar/huobanBg2"), "jindutiao  value") == 1, 15);
         Until(play, () => Number(play.Show("UI Root/Panel_Game/downBar/huobanBg2"), "jindutiao  value") < 0.5f, 15);
         Assert.True(Number(play.Show("UI Root/Panel_Game/downBar/huobanBg3"), "jindutiao  value") > 0.5f);
@@ -250,12 +308,14 @@ public class RunTests
 
     // ---------- helpers ----------
 
-    // A player's eye on the course: Up before a gap or a step up, Up again when falling with
-    // nothing below. Step always returns true, so it can lead a condition.
+    // A player's eye on the course: Up before a gap, a step up or a ground hazard, Up again when
+    // falling with nothing below, Down held under a hanging pillar. Step always returns true, so it
+    // can lead a condition.
     sealed class Runner
     {
         int wait, jumps;
         float lastY;
+        bool sliding;
 
         public bool Step(Play play)
         {
@@ -264,18 +324,52 @@ public class RunTests
             Vector3 p = player.transform.position;
             float fall = p.y - lastY;
             lastY = p.y;
+            bool pillar = Pillar(p.x);
+            if (pillar != sliding) play.Do(pillar ? "hold Down" : "release Down");
+            sliding = pillar;
             if (wait > 0) { wait--; return true; }
             bool onLand = fall > -0.02f && fall < 0.02f && (Land(p.x - 0.3f, p.y, false) || Land(p.x + 0.3f, p.y, false));
             if (onLand) jumps = 0;
             bool clear = Land(p.x + 1f, p.y, false) && Land(p.x + 1.6f, p.y, false) && !Land(p.x + 1f, p.y + 0.4f, true) && !Land(p.x + 1.6f, p.y + 0.4f, true);
             bool below = Land(p.x + 0.2f, p.y + 0.5f, false) || Land(p.x + 0.8f, p.y + 0.5f, false);
-            if ((onLand && !clear) || (!onLand && fall < 0 && jumps < 2 && !below))
+            if ((onLand && (!clear || Hazard(p.x, p.y))) || (!onLand && fall < 0 && jumps < 2 && !below))
             {
                 play.Do("Up");
                 jumps++;
                 wait = 8;
             }
             return true;
+        }
+
+        // Whether a ground hazard (road block, barrel, spikes, fire, spiked ball) is just ahead of x.
+        static bool Hazard(float x, float y)
+        {
+            return Any(t => Array.IndexOf(hazards, t.GetComponent<Obstacle>().obstacleType) >= 0 && t.position.x > x + 1f && t.position.x < x + 1.8f && t.position.y < y + 1.5f);
+        }
+
+        static readonly ObstacleType[] hazards = { ObstacleType.luzhang, ObstacleType.daluzhang, ObstacleType.mutong, ObstacleType.dici, ObstacleType.dihuo, ObstacleType.ciqiu };
+
+        // Whether a solid hanging pillar is over the ground just behind or ahead of x.
+        static bool Pillar(float x)
+        {
+            return Any(t => t.GetComponent<Obstacle>().obstacleType == ObstacleType.shuzhu && t.GetComponent<BoxCollider2D>().enabled && t.position.x > x - 1.2f && t.position.x < x + 1.5f);
+        }
+
+        // Whether an active obstacle of the scene meets the test.
+        static bool Any(Func<Transform, bool> test)
+        {
+            foreach (var root in Engine.SceneRoots)
+                if (Any(root.transform, test)) return true;
+            return false;
+        }
+
+        static bool Any(Transform t, Func<Transform, bool> test)
+        {
+            if (!t.gameObject.activeSelf) return false;
+            if (t.gameObject.TryGetComponent(out Obstacle _) && test(t)) return true;
+            for (int i = 0; i < t.childCount; i++)
+                if (Any(t.GetChild(i), test)) return true;
+            return false;
         }
 
         // Whether a land top at x lies below y (within 6) - or, with above, over y (within 2.5).
@@ -289,8 +383,8 @@ public class RunTests
         static bool Land(Transform t, float x, float y, bool above)
         {
             if (!t.gameObject.activeSelf) return false;
-            var box = t.gameObject.GetComponent<BoxCollider2D>();
-            if (t.gameObject.CompareTag("Land") && box != null && box.enabled && Math.Abs(x - t.position.x) < box.size.x / 2)
+            BoxCollider2D box;
+            if (t.gameObject.CompareTag("Land") && t.gameObject.TryGetComponent(out box) && box.enabled && Math.Abs(x - t.position.x) < box.size.x / 2)
             {
                 float top = t.position.y + box.size.y / 2;
                 if (above ? top > y && top < y + 2.5f : top < y + 2.5f && top > y - 6) return true;
@@ -299,6 +393,18 @@ public class RunTests
                 if (Land(t.GetChild(i), x, y, above)) return true;
             return false;
         }
+    }
+
+    // The x of the nearest object whose name starts so, still short of x -6 (99 when none).
+    static float Ahead(Play play, string name)
+    {
+        float nearest = 99;
+        foreach (Match m in Regex.Matches(play.Show(), name + "\\w*\\(Clone\\)[^\\n]*  at (-?[0-9.]+),"))
+        {
+            float x = float.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture);
+            if (x > -6 && x < nearest) nearest = x;
+        }
+        return nearest;
     }
 
     // Presses Return when a bomb rolls into reach; tells whether it did.
