@@ -297,15 +297,15 @@ public partial class UISelect : MonoBehaviour{
 		btn_num = 0;
 	}
 	
-	//钻石换金币：确认框 9 在 ClickErCiOK 里是 BuyCoin(4)
+	//金币：coin1、coin2 按 AllJiage[10]、[11] 钻石
 	public void ClickStoreBuy3(GameObject go)
 	{
-		ClickStoreCoin(go);
+		StoreBuyCoinOrTili(UIValue.GetInstance().AllJiage[10], storeMenu.coin1, 0);
 	}
 	
 	public void ClickStoreBuy4(GameObject go)
 	{
-		ClickStoreCoin(go);
+		StoreBuyCoinOrTili(UIValue.GetInstance().AllJiage[11], storeMenu.coin2, 0);
 	}
 	
 	//碎片
@@ -354,15 +354,30 @@ public partial class UISelect : MonoBehaviour{
 		btn_num = 0;
 	}
 	
-	//钻石换体力：确认框 10 在 ClickErCiOK 里是 BuyTili(4)
+	//体力：tili1、tili2 按 AllJiage[12]、[13] 钻石
 	public void ClickStoreBuy11(GameObject go)
 	{
-		ClickStoreTili(go);
+		StoreBuyCoinOrTili(UIValue.GetInstance().AllJiage[12], 0, storeMenu.tili1);
 	}
 	
 	public void ClickStoreBuy12(GameObject go)
 	{
-		ClickStoreTili(go);
+		StoreBuyCoinOrTili(UIValue.GetInstance().AllJiage[13], 0, storeMenu.tili2);
+	}
+	
+	//钻石买金币或体力，钻石不足时打开钻石礼包（关闭后回到商店）
+	void StoreBuyCoinOrTili(int _price, int _coin, int _tili)
+	{
+		publicTime = 0;
+		if (UIValue.GetInstance().AllZuanshi >= _price) {
+			UIValue.GetInstance().AllZuanshi -= _price;
+			UIValue.GetInstance().AllCoin += _coin;
+			UIValue.GetInstance().NowTili += _tili;
+			UIManager._instance.ShowTiSHi(_coin > 0 ? "获得金币" + _coin : "获得体力" + _tili);
+		} else {
+			erCiFromBtnNum = btn_num;
+			OpenLiBao(4);
+		}
 	}
 	
 	//碎片

@@ -22,26 +22,33 @@ public class StoreTests
         return play.Show("UI Root/PanelTiShi");
     }
 
-    // Job 10: coins and stamina for diamonds, a fragment for coins, then back to the main menu.
+    // Job 10: slot 3 sells 20000 coins for 80 diamonds, slot 12 100 stamina for 30, slot 11 short of
+    // diamonds offers the diamond pack and takes nothing; a fragment for coins; the top bar's
+    // stamina button asks first; then back to the main menu with all of it saved.
     [Fact]
     public void StoreSellsCoinsStaminaAndFragments()
     {
-        var play = Menu("1002=100");
+        var play = Menu("1002=110");
         play.Do(toStore);
-        play.Do("Right", "Right", "Ok", "wait 0.6");
-        Assert.Contains("\"50钻石兑换10000金币\"", play.Show("UI Root/PanelErCi"));
-        play.Do("Ok", "wait 2.1", "Right", "Right", "Right", "Right", "Ok", "wait 0.6");
-        Assert.Contains("\"20钻石兑换50体力\"", play.Show("UI Root/PanelErCi"));
-        play.Do("Ok", "wait 2.1", "Down", "Ok");
+        play.Do("Right", "Right", "Ok");
+        Assert.Contains("\"获得金币20000\"", Tip(play));
+        play.Do("wait 2.1", "Right", "Right", "Right", "Right", "Right", "Ok");
+        Assert.Contains("\"获得体力100\"", Tip(play));
+        play.Do("wait 2.1", "Left", "Ok", "wait 0.6");
+        Assert.Contains("Sprite_libao  sprite 5", play.Show("UI Root/PanelLiBao"));
+        play.Do("Escape", "wait 1", "Down", "Ok");
         Assert.Contains("\"获得何君道碎片 X5\"", Tip(play));
         string store = play.Show("UI Root/PanelStore/upBar");
-        Assert.Contains("coinLabel  \"7500\"", store);
-        Assert.Contains("zuanShiLabel  \"30\"", store);
-        Assert.Contains("tiliLabel  \"70/20\"", store);
-        play.Do("wait 2.1", "Escape", "wait 1");
+        Assert.Contains("coinLabel  \"17500\"", store);
+        Assert.Contains("zuanShiLabel  \"0\"", store);
+        Assert.Contains("tiliLabel  \"120/20\"", store);
+        play.Do("wait 2.1", "Up", "Up", "Ok", "wait 0.6");
+        Assert.Contains("\"20钻石兑换50体力\"", play.Show("UI Root/PanelErCi"));
+        play.Do("Escape", "wait 0.6", "Escape", "wait 1");
         Assert.Contains("screen UIGongneng  button 14", play.Show("UI Root/PanelGongNeng"));
         Assert.Equal(5, play.Saved(1037));
-        Assert.Equal(7500, play.Saved(1001));
+        Assert.Equal(17500, play.Saved(1001));
+        Assert.Equal(0, play.Saved(1002));
         Assert.Empty(Engine.Errors);
     }
 
