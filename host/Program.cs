@@ -41,8 +41,8 @@ public static class Program
         return 0;
     }
 
-    // Carries out one command; returns what it prints, then each platform call (payment request,
-    // request) that the command caused, as "platform: pay(9)".
+    // Carries out one command; returns what it prints, then each platform call (a payment request)
+    // that the command caused, as "platform: pay(9)".
     public static string Run(string line)
     {
         int calls = AndroidJavaObject.Calls.Count;
