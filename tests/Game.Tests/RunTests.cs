@@ -344,7 +344,8 @@ public class RunTests
         // Whether a ground hazard (road block, barrel, spikes, fire, spiked ball) is just ahead of x.
         static bool Hazard(float x, float y)
         {
-            return Any(t => Array.IndexOf(hazards, t.GetComponent<Obstacle>().obstacleType) >= 0 && t.position.x > x + 1f && t.position.x < x + 1.8f && t.position.y < y + 1.5f);
+            Obstacle ob;
+            return Any(t => t.TryGetComponent(out ob) && Array.IndexOf(hazards, ob.obstacleType) >= 0 && t.position.x > x + 1f && t.position.x < x + 1.8f && t.position.y < y + 1.5f);
         }
 
         static readonly ObstacleType[] hazards = { ObstacleType.luzhang, ObstacleType.daluzhang, ObstacleType.mutong, ObstacleType.dici, ObstacleType.dihuo, ObstacleType.ciqiu };
@@ -352,10 +353,23 @@ public class RunTests
         // Whether a solid hanging pillar is over the ground just behind or ahead of x.
         static bool Pillar(float x)
         {
-            return Any(t => t.GetComponent<Obstacle>().obstacleType == ObstacleType.shuzhu && t.GetComponent<BoxCollider2D>().enabled && t.position.x > x - 1.2f && t.position.x < x + 1.5f);
+            Obstacle ob;
+            return Any(t => t.TryGetComponent(out ob) && ob.obstacleType == ObstacleType.shuzhu && t.GetComponent<BoxCollider2D>().enabled && t.position.x > x - 1.2f && t.position.x < x + 1.5f);
         }
 
-        // Whether an active obstacle of the scene meets the test.
+        // Whether a land top at x lies below y (within 6) - or, with above, over y (within 2.5).
+        static bool Land(float x, float y, bool above)
+        {
+            BoxCollider2D box;
+            return Any(t =>
+            {
+                if (!t.CompareTag("Land") || !t.TryGetComponent(out box) || !box.enabled || Math.Abs(x - t.position.x) >= box.size.x / 2) return false;
+                float top = t.position.y + box.size.y / 2;
+                return above ? top > y && top < y + 2.5f : top < y + 2.5f && top > y - 6;
+            });
+        }
+
+        // Whether an active object of the scene meets the test.
         static bool Any(Func<Transform, bool> test)
         {
             foreach (var root in Engine.SceneRoots)
@@ -366,31 +380,9 @@ public class RunTests
         static bool Any(Transform t, Func<Transform, bool> test)
         {
             if (!t.gameObject.activeSelf) return false;
-            if (t.gameObject.TryGetComponent(out Obstacle _) && test(t)) return true;
+            if (test(t)) return true;
             for (int i = 0; i < t.childCount; i++)
                 if (Any(t.GetChild(i), test)) return true;
-            return false;
-        }
-
-        // Whether a land top at x lies below y (within 6) - or, with above, over y (within 2.5).
-        static bool Land(float x, float y, bool above)
-        {
-            foreach (var root in Engine.SceneRoots)
-                if (Land(root.transform, x, y, above)) return true;
-            return false;
-        }
-
-        static bool Land(Transform t, float x, float y, bool above)
-        {
-            if (!t.gameObject.activeSelf) return false;
-            BoxCollider2D box;
-            if (t.gameObject.CompareTag("Land") && t.gameObject.TryGetComponent(out box) && box.enabled && Math.Abs(x - t.position.x) < box.size.x / 2)
-            {
-                float top = t.position.y + box.size.y / 2;
-                if (above ? top > y && top < y + 2.5f : top < y + 2.5f && top > y - 6) return true;
-            }
-            for (int i = 0; i < t.childCount; i++)
-                if (Land(t.GetChild(i), x, y, above)) return true;
             return false;
         }
     }
