@@ -801,6 +801,7 @@ public class Coin : MonoBehaviour
         // The sprite is hidden at once, but the object stays alive for two seconds so the child
         // effect can play. Xiaohui destroys it afterwards.
         gameObject.GetComponent<SpriteRenderer>().enabled = false;
+        gameObject.GetComponent<Collider2D>().enabled = false;
         if (values.IsUseCitie)
         {
             // The int overload returns 1..9, so under the magnet the effect shows with a 1-in-9
@@ -820,6 +821,7 @@ public class Coin : MonoBehaviour
     void CreatTxForShuiguo()
     {
         gameObject.GetComponent<SpriteRenderer>().enabled = false;
+        gameObject.GetComponent<Collider2D>().enabled = false;
         // Unlike CreatTx, this path switches off the "effect1" child and does not touch EatCoin.
         // It requires a child with that name.
         mTransfrom.Find("effect1").gameObject.SetActive(false);

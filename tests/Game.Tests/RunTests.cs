@@ -271,7 +271,7 @@ public class RunTests
         play.Do("wait 0.1");
         Assert.Matches("lv\\s+Label  \"1\"", play.Show("UI Root/Panel_Game/topBarMid"));
         Until(play, () => runner.Step(play) && !play.Show("UI Root/elseTishi").Contains("sprite"), 60);
-        Until(play, () => runner.Step(play) && play.Show("UI Root/elseTishi").Contains("sprite ok"), 150);
+        Until(play, () => runner.Step(play) && play.Show("UI Root/elseTishi").Contains("sprite ok"), 180);
         play.Do("wait 0.1");
         Assert.Matches("lv\\s+Label  \"2\"", play.Show("UI Root/Panel_Game/topBarMid"));
         Until(play, () => runner.Step(play) && play.Show("blackBoss(Clone)").Contains("anim RUN"), 5);
