@@ -183,8 +183,8 @@ public class FlileData
     /// </summary>
     public void InItDataFile()
     {
-        // Adds another read of the file onto the existing dictionary. Unless the dictionary was
-        // cleared first, the duplicate keys make Add throw.
+        // Empties the existing dictionary, then reads the file into it again.
+        zidian.Clear();
         InItData();
     }
 
