@@ -1,6 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 public class ReadJueSe {
 
     /// <summary>
@@ -64,26 +65,26 @@ public class ReadJueSe {
             if (temp[0] == string.Empty) break;
             JueseValue jueseValue = new JueseValue();
             jueseValue.ID = temp[0];
-            jueseValue.Zr1 = float.Parse(temp[1]);
-            jueseValue.Zr2 = float.Parse(temp[2]);
-            jueseValue.Zr3 = float.Parse(temp[3]);
-            jueseValue.Zr4 = float.Parse(temp[4]);
-            jueseValue.Zr5 = float.Parse(temp[5]);
-            jueseValue.Qq1 = float.Parse(temp[6]);
-            jueseValue.Qq2 = float.Parse(temp[7]);
-            jueseValue.Qq3 = float.Parse(temp[8]);
-            jueseValue.Qq4 = float.Parse(temp[9]);
-            jueseValue.Qq5 = float.Parse(temp[10]);
-            jueseValue.Nn1 = float.Parse(temp[11]);
-            jueseValue.Nn2 = float.Parse(temp[12]);
-            jueseValue.Nn3 = float.Parse(temp[13]);
-            jueseValue.Nn4 = float.Parse(temp[14]);
-            jueseValue.Nn5 = float.Parse(temp[15]);
-            jueseValue.Wd1 = float.Parse(temp[16]);
-            jueseValue.Wd2 = float.Parse(temp[17]);
-            jueseValue.Wd3 = float.Parse(temp[18]);
-            jueseValue.Wd4 = float.Parse(temp[19]);
-            jueseValue.Wd5 = float.Parse(temp[20]);
+            jueseValue.Zr1 = float.Parse(temp[1], CultureInfo.InvariantCulture);
+            jueseValue.Zr2 = float.Parse(temp[2], CultureInfo.InvariantCulture);
+            jueseValue.Zr3 = float.Parse(temp[3], CultureInfo.InvariantCulture);
+            jueseValue.Zr4 = float.Parse(temp[4], CultureInfo.InvariantCulture);
+            jueseValue.Zr5 = float.Parse(temp[5], CultureInfo.InvariantCulture);
+            jueseValue.Qq1 = float.Parse(temp[6], CultureInfo.InvariantCulture);
+            jueseValue.Qq2 = float.Parse(temp[7], CultureInfo.InvariantCulture);
+            jueseValue.Qq3 = float.Parse(temp[8], CultureInfo.InvariantCulture);
+            jueseValue.Qq4 = float.Parse(temp[9], CultureInfo.InvariantCulture);
+            jueseValue.Qq5 = float.Parse(temp[10], CultureInfo.InvariantCulture);
+            jueseValue.Nn1 = float.Parse(temp[11], CultureInfo.InvariantCulture);
+            jueseValue.Nn2 = float.Parse(temp[12], CultureInfo.InvariantCulture);
+            jueseValue.Nn3 = float.Parse(temp[13], CultureInfo.InvariantCulture);
+            jueseValue.Nn4 = float.Parse(temp[14], CultureInfo.InvariantCulture);
+            jueseValue.Nn5 = float.Parse(temp[15], CultureInfo.InvariantCulture);
+            jueseValue.Wd1 = float.Parse(temp[16], CultureInfo.InvariantCulture);
+            jueseValue.Wd2 = float.Parse(temp[17], CultureInfo.InvariantCulture);
+            jueseValue.Wd3 = float.Parse(temp[18], CultureInfo.InvariantCulture);
+            jueseValue.Wd4 = float.Parse(temp[19], CultureInfo.InvariantCulture);
+            jueseValue.Wd5 = float.Parse(temp[20], CultureInfo.InvariantCulture);
             // Add throws on a repeated ID. That is why JueSeTime clears the dictionary before the
             // next ReadFiles.
             zidian.Add(jueseValue.ID, jueseValue);
