@@ -1,6 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 public class ReadJueSeAdd  {
 	
@@ -48,14 +49,14 @@ public class ReadJueSeAdd  {
             if (temp[0] == string.Empty) break;
             JueseAddValue JAd = new JueseAddValue();
             JAd.ID = temp[0];
-            JAd.ZrScoreAdd = float.Parse(temp[1]);
-            JAd.ZrCoinAdd = float.Parse(temp[2]);
-            JAd.QqScoreAdd = float.Parse(temp[3]);
-            JAd.QqCoinAdd = float.Parse(temp[4]);
-            JAd.NnScoreAdd = float.Parse(temp[5]);
-            JAd.NnCoinAdd = float.Parse(temp[6]);
-            JAd.WdScoreAdd = float.Parse(temp[7]);
-            JAd.WdCoinAdd = float.Parse(temp[8]);
+            JAd.ZrScoreAdd = float.Parse(temp[1], CultureInfo.InvariantCulture);
+            JAd.ZrCoinAdd = float.Parse(temp[2], CultureInfo.InvariantCulture);
+            JAd.QqScoreAdd = float.Parse(temp[3], CultureInfo.InvariantCulture);
+            JAd.QqCoinAdd = float.Parse(temp[4], CultureInfo.InvariantCulture);
+            JAd.NnScoreAdd = float.Parse(temp[5], CultureInfo.InvariantCulture);
+            JAd.NnCoinAdd = float.Parse(temp[6], CultureInfo.InvariantCulture);
+            JAd.WdScoreAdd = float.Parse(temp[7], CultureInfo.InvariantCulture);
+            JAd.WdCoinAdd = float.Parse(temp[8], CultureInfo.InvariantCulture);
             // Add throws on a repeated ID, so JueSeAdd clears the dictionary before reloading.
             zidian.Add(JAd.ID, JAd);
         }
