@@ -164,7 +164,7 @@ public class StratUIAnim : MonoBehaviour {
             }
 
             //1.4
-            if (jishiTime > 1.4f && jishiTime < 1.6f)
+            if (jishiTime > 1.4f)
             {
                 // The last window shows the final letter and puts the magnifier at its resting
                 // spot. It then stops the reveal and switches to anim3, which lets the next tap
