@@ -724,7 +724,7 @@ public partial class UISelect:MonoBehaviour
 						QiandaoHuoBan(2,"王兢业");
 						UIValue.GetInstance ().FriendWangKeYeNum += 6;
 					} else {
-						QiandaoHuoBan(3,"王兢业");
+						QianDaoErci("获得伙伴 :王兢业,等级已满奖励金币 1800","获得伙伴 :王兢业,等级已满奖励金币 1800");
 						UIValue.GetInstance ().AllCoin += 1800;
 					}
 				}
@@ -738,7 +738,7 @@ public partial class UISelect:MonoBehaviour
 						QiandaoHuoBan(2,"李勇");
 						UIValue.GetInstance ().FriendLiYongNum += 6;
 					} else {
-						QiandaoHuoBan(3,"李勇");
+						QianDaoErci("获得伙伴 :李勇,等级已满奖励金币 1800","获得伙伴 :李勇,等级已满奖励金币 1800");
 						UIValue.GetInstance ().AllCoin += 1800;
 					}
 				}
@@ -752,7 +752,7 @@ public partial class UISelect:MonoBehaviour
 						QiandaoHuoBan(2,"小圆");
 						UIValue.GetInstance ().FriendXiaoYuanNum += 6;
 					} else {
-						QiandaoHuoBan(3,"小圆");
+						QianDaoErci("获得伙伴 :小圆,等级已满奖励金币 1800","获得伙伴 :小圆,等级已满奖励金币 1800");
 						UIValue.GetInstance ().AllCoin += 1800;
 					}
 				}
@@ -766,7 +766,7 @@ public partial class UISelect:MonoBehaviour
 						QiandaoHuoBan(2,"小兰");
 						UIValue.GetInstance ().FriendXiaoLanNum += 6;
 					} else {
-						QiandaoHuoBan(3,"小兰");
+						QianDaoErci("获得伙伴 :小兰,等级已满奖励金币 1800","获得伙伴 :小兰,等级已满奖励金币 1800");
 						UIValue.GetInstance ().AllCoin += 1800;
 					}
 				}
