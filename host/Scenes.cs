@@ -117,8 +117,8 @@ public static class Scenes
             Box(row, 400, 80, true);
         }
 
-        // achievements: a column at x 800, rows 120 apart, the four cursor slots every other row
-        for (int k = 0; k < 4; k++) Put("UI Root/PanelChengjiu/btn_chengJiu" + (k + 1)).transform.localPosition = new Vector3(800, 180 - 240 * k, 0);
+        // achievements: a column at x 800, rows 120 apart, the four cursor slots on four of them
+        for (int k = 0; k < 4; k++) Put("UI Root/PanelChengjiu/btn_chengJiu" + (k + 1)).transform.localPosition = new Vector3(800, 180 - 120 * k, 0);
         Put("UI Root/PanelChengjiu/Scroll View").transform.localPosition = new Vector3(800, 0, 0);
         Put("UI Root/PanelChengjiu/Scroll View/Grid").transform.localPosition = new Vector3(0, 180, 0);
         for (int n = 1; n <= 29; n++)

@@ -886,8 +886,8 @@ public partial class UISelect : MonoBehaviour{
 			switch (btn_num) {
 			case 0:
 				// Achievement list scrolling: Up moves the grid by 120 until y reaches 180, then
-				// the cursor wraps to the close button. Down moves it by 120 until y reaches 2820.
-				// Going from 180 to 2820 takes 22 steps, which, together with the four visible
+				// the cursor wraps to the close button. Down moves it by 120 until y reaches 3180.
+				// Going from 180 to 3180 takes 25 steps, which, together with the four visible
 				// rows, covers the 29 achievements.
 				if(chengJiugridObj.transform.localPosition.y > 180f){
 					chengJiugridObj.transform.localPosition -= new Vector3(0,120,0);
@@ -918,9 +918,9 @@ public partial class UISelect : MonoBehaviour{
 				break;
 			case 3:
 				// Scrolling here uses < and > comparisons rather than exact matches, so a y value
-				// that is off the 120 grid still moves, but can go past 2820 by less than one
+				// that is off the 120 grid still moves, but can go past 3180 by less than one
 				// step.
-				if(chengJiugridObj.transform.localPosition.y < 2820f){
+				if(chengJiugridObj.transform.localPosition.y < 3180f){
 					chengJiugridObj.transform.localPosition += new Vector3(0,120,0);
 				}
 				else{

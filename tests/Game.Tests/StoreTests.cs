@@ -158,8 +158,8 @@ public class StoreTests
         Assert.Contains("\"活跃度不够哦，赶快去完成任务积累吧\"", Tip(play));
     }
 
-    // Job 13: achievements claimed for coins and diamonds from rows at the top, the bottom and
-    // one step above it.
+    // Job 13: achievements claimed for coins and diamonds from rows at the top, the last (29,
+    // 25 steps down) and 24.
     [Fact]
     public void AchievementsAreClaimedFromTheRowsUnderTheCursor()
     {
@@ -167,10 +167,10 @@ public class StoreTests
         play.Do("Up", "Up", "Right", "Right", "Ok", "wait 0.6", "Ok");
         Assert.Contains("\"恭喜获得金币5000\"", Tip(play));
         play.Do("wait 2.1", "Down", "Down", "Down");
-        for (int i = 0; i < 22; i++) play.Do("Down");
+        for (int i = 0; i < 25; i++) play.Do("Down");
         play.Do("Ok");
         Assert.Contains("\"恭喜获得金币600\"", Tip(play));
-        play.Do("wait 2.1", "Up", "Up", "Up", "Up", "Down", "Ok");
+        play.Do("wait 2.1", "Up", "Up", "Up", "Up", "Up", "Ok");
         Assert.Contains("\"恭喜获得钻石100\"", Tip(play));
         play.Do("wait 2.1", "Escape", "wait 1");
         string menu = play.Show("UI Root/PanelGongNeng");
