@@ -1010,10 +1010,10 @@ public partial class UISelect : MonoBehaviour {
             switch (btn_num)
             {
                 // Left from level 0 wraps to the last level, 29. The page is jumped with no tween
-                // to -5 * 1280 = -6400.
+                // to -4 * 1280 = -5120.
                 case 0:
                     btn_num = 29;
-                    UIManager._instance.SetXuanGuanPos(-5*1280);
+                    UIManager._instance.SetXuanGuanPos(-4*1280);
                     break;
                 case 1:
                 case 2:

@@ -36,6 +36,12 @@ public class LevelTests
         Assert.Equal(3000, play.Saved(1001));
         Assert.Equal(2, play.Saved(1214));
         Assert.Empty(Engine.Errors);
+
+        // Left from level 1 wraps to level 30 on the fifth chapter's page.
+        play = ToLevelSelect(new Play());
+        play.Do("Left", "wait 1.2");
+        Assert.Contains("zhangjieLabel  \"普通五\"", play.Show("UI Root/Panel_XuanGuan/topBar"));
+        Assert.Equal(-4 * 1280f, GameObject.Find("UI Root/Panel_XuanGuan/midBar/pos").transform.localPosition.x);
     }
 
     // The challenge tabs show only once level 30 has a star; the select then opens in challenge mode.
