@@ -124,13 +124,14 @@ public class LevelTests
     [Fact]
     public void PreBattleBuysAndGoSpendsStamina()
     {
-        var play = ToLevelSelect(Play.Seeded("1132=2", "1134=3"));
+        var play = ToLevelSelect(Play.Seeded("1132=2", "1134=3", "1074=1"));
         play.Do("Left", "Ok", "wait 0.6", "Ok", "wait 0.6");
         play.Do("Left", "Up", "Up", "Up", "Ok", "wait 0.6");
         string panel = play.Show("UI Root/Panel_ZhanQianZhunBei");
         Assert.Contains("coinNumLabel  \"1200\"", panel);
         Assert.Contains("Sprite_buy", panel);
-        Assert.Contains("Label_ScoreAdd  \"", panel);
+        // 8% of hero and account, 2% of the companion in slot 1 while slots 2 and 3 are empty
+        Assert.Contains("Label_ScoreAdd  \"10%\"", panel);
         play.Do("Right", "Right", "Ok", "wait 0.6");
         Assert.Contains("screen UIJueSe", Screen(play));
         play.Do("Escape", "wait 0.6");
