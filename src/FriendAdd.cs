@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using System.Globalization;
 
 /// <summary>
 /// Companion data: the level bonus table read from the FriendAdd text resource, plus fixed names
@@ -48,11 +49,11 @@ public class FriendAdd{
 			FriendValue friendValue=new FriendValue();
 			friendValue.ID=words[0];
 			friendValue.Name=words[1];
-			friendValue.Add1=float.Parse(words[2]);
-			friendValue.Add2=float.Parse(words[3]);
-			friendValue.Add3=float.Parse(words[4]);
-			friendValue.Add4=float.Parse(words[5]);
-			friendValue.Add5=float.Parse(words[6]);
+			friendValue.Add1=float.Parse(words[2], CultureInfo.InvariantCulture);
+			friendValue.Add2=float.Parse(words[3], CultureInfo.InvariantCulture);
+			friendValue.Add3=float.Parse(words[4], CultureInfo.InvariantCulture);
+			friendValue.Add4=float.Parse(words[5], CultureInfo.InvariantCulture);
+			friendValue.Add5=float.Parse(words[6], CultureInfo.InvariantCulture);
 			zidian.Add(friendValue.ID,friendValue);
 		}
 		return;
