@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 4-9: lucky draw, reward popup, VIP, companion list, companion detail, collection.
+// Lucky draw, reward popup, VIP, companion list, companion detail, collection.
 public class CompanionTests : IDisposable
 {
     // No path may throw in the game's scripts.
@@ -36,7 +36,7 @@ public class CompanionTests : IDisposable
         GameObject.Find("SbyPort").GetComponent<SbyPort>().successPay("");
     }
 
-    // Job 4: the free pull first, then a five coin pull and a diamond pull fill their lucky bars.
+    // The free pull first, then a five coin pull and a diamond pull fill their lucky bars.
     [Fact]
     public void LuckyDrawTakesFreeCoinAndDiamondPulls()
     {
@@ -53,7 +53,7 @@ public class CompanionTests : IDisposable
         Assert.Equal(7, play.Saved(1093));
     }
 
-    // Job 5: the reward popup shows the draw; Escape takes it away, back to the draw's button.
+    // The reward popup shows the draw; Escape takes it away, back to the draw's button.
     [Fact]
     public void RewardPopupGoesBackToTheScreenItCameFrom()
     {
@@ -67,7 +67,7 @@ public class CompanionTests : IDisposable
         Assert.Equal("scene UI  screen UILucky  button 0\n(no active UI Root/PanelHuoDe)\n", play.Show("UI Root/PanelHuoDe"));
     }
 
-    // Job 6: perks of the saved VIP level; buying VIP asks the platform and grants nothing until it pays.
+    // Perks of the saved VIP level; buying VIP asks the platform and grants nothing until it pays.
     [Fact]
     public void VipShowsItsLevelPerksAndBuysOnlyWhenPaid()
     {
@@ -91,7 +91,7 @@ public class CompanionTests : IDisposable
         Assert.Contains("vip等级已满", top.Do("Ok", "wait 0.1", "show UI Root/PanelTiShi"));
     }
 
-    // Job 7: a card with enough shards sorts first; Ok on it summons that companion.
+    // A card with enough shards sorts first; Ok on it summons that companion.
     [Fact]
     public void CompanionListSummonsTheCardUnderTheCursor()
     {
@@ -106,7 +106,7 @@ public class CompanionTests : IDisposable
         Assert.Equal(0, play.Saved(1028));
     }
 
-    // Job 7: at each scroll step (and after the wrap) the card under the slot is the one that opens.
+    // At each scroll step (and after the wrap) the card under the slot is the one that opens.
     [Fact]
     public void CompanionListPicksTheRightCardAtEveryScrollStep()
     {
@@ -121,7 +121,7 @@ public class CompanionTests : IDisposable
         }
     }
 
-    // Job 7: a slot shows its companion's level (companion 19 too); shards past the top level become coins.
+    // A slot shows its companion's level (companion 19 too); shards past the top level become coins.
     [Fact]
     public void CompanionSlotShowsTheLevelAndMaxLevelShardsBecomeCoins()
     {
@@ -132,7 +132,7 @@ public class CompanionTests : IDisposable
         Assert.Contains("coinNumLabel  \"2300\"", play.Show("UI Root/PanelFriends/upBar"));
     }
 
-    // Job 8: level up with shards, equip into the first free slot and out again, the shard pack
+    // Level up with shards, equip into the first free slot and out again, the shard pack
     // (granted only when paid), and Escape back to the list.
     [Fact]
     public void CompanionDetailLevelsUpEquipsAndClosesBack()
@@ -162,7 +162,7 @@ public class CompanionTests : IDisposable
         Assert.Contains("SpriteBg  sprite 3", slot);
     }
 
-    // Job 9: 19 cards, owned or not by their shard bars; summon from it, a detail, back by Escape.
+    // 19 cards, owned or not by their shard bars; summon from it, a detail, back by Escape.
     [Fact]
     public void CollectionShowsTheCardsSummonsAndOpensDetails()
     {

@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-// Jobs 16-21 and 28: level select, NPC talk, level popup and sweep, pre-battle, endless hub,
+// Level select, NPC talk, level popup and sweep, pre-battle, endless hub,
 // loading and results, each from the start by keys.
 public class LevelTests
 {
@@ -20,7 +20,7 @@ public class LevelTests
         return play.Show("UI Root/Panelceshi");
     }
 
-    // Job 16: chapters, their stars and a chest paid once its chapter has 6 stars.
+    // Chapters, their stars and a chest paid once its chapter has 6 stars.
     [Fact]
     public void LevelSelectShowsChaptersStarsAndPaysAChest()
     {
@@ -58,7 +58,7 @@ public class LevelTests
         Assert.Contains("button 42", Screen(play));
     }
 
-    // Job 17: a level not yet cleared opens the NPC talk; keys go through its lines to the popup.
+    // A level not yet cleared opens the NPC talk; keys go through its lines to the popup.
     [Fact]
     public void NewLevelTalksBeforeThePopup()
     {
@@ -72,7 +72,7 @@ public class LevelTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 18: a cleared level opens its popup at once; a VIP sweeps it for stamina.
+    // A cleared level opens its popup at once; a VIP sweeps it for stamina.
     [Fact]
     public void ClearedLevelPopupAndSweep()
     {
@@ -120,7 +120,7 @@ public class LevelTests
         Assert.Contains("20钻石兑换50体力", play.Show("UI Root/PanelErCi"));
     }
 
-    // Job 19: buy an item, see the bonus, visit the hero and back, Go: stamina and coins saved.
+    // Buy an item, see the bonus, visit the hero and back, Go: stamina and coins saved.
     [Fact]
     public void PreBattleBuysAndGoSpendsStamina()
     {
@@ -162,7 +162,7 @@ public class LevelTests
         Assert.Contains("明天再来挑战吧", play.Show("UI Root/PanelTiShi"));
     }
 
-    // Job 20: rank and rewards, the daily claim (once), the rewards list, Go into endless.
+    // Rank and rewards, the daily claim (once), the rewards list, Go into endless.
     [Fact]
     public void EndlessHubClaimsAndGoes()
     {
@@ -188,7 +188,7 @@ public class LevelTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 21: the loading screen shows a tip and fills its bar to full, then the next scene comes.
+    // The loading screen shows a tip and fills its bar to full, then the next scene comes.
     [Fact]
     public void LoadingFillsTheBarIntoTheGame()
     {
@@ -223,7 +223,7 @@ public class LevelTests
         Assert.Equal(2000, play.Saved(1001));
     }
 
-    // Job 28: an account level raised by a won level shows its popup on the level select, once.
+    // An account level raised by a won level shows its popup on the level select, once.
     [Fact]
     public void AccountLevelUpPopup()
     {

@@ -3,10 +3,10 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// Jobs 1-3, 15, 29, 30: start, main menu, sign-in, account and settings, save, platform calls.
+// Start, main menu, sign-in, account and settings, save, platform calls.
 public class MenuTests
 {
-    // Job 1: logo, animated start screen with its title letters, into the menu with the saved hero,
+    // Logo, animated start screen with its title letters, into the menu with the saved hero,
     // coins, diamonds, stamina (sign-in on top on a new day).
     [Fact]
     public void StartReachesTheMenuWithTheSavedValues()
@@ -23,7 +23,7 @@ public class MenuTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 2: every hub button opens its screen (endless, still locked, a tip) and Escape comes back;
+    // Every hub button opens its screen (endless, still locked, a tip) and Escape comes back;
     // the lucky draw's red dot is lit (a free draw), the others are not. Keys from the previous button.
     [Fact]
     public void EveryHubButtonOpensItsScreen()
@@ -54,7 +54,7 @@ public class MenuTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 2 and the regeneration gap: below the ceiling the menu counts down and the shown stamina
+    // Stamina regeneration: below the ceiling the menu counts down and the shown stamina
     // rises by one a minute; the point is saved and read back on the next start.
     [Fact]
     public void StaminaRisesOnTheMenuAndIsKept()
@@ -68,7 +68,7 @@ public class MenuTests
         Assert.Contains("tiliNumLabel  \"16/20\"", new Play(play.SaveDir).ToMenu().Show("UI Root/PanelGongNeng/topBar/tiliBg"));
     }
 
-    // Job 3: the day's reward is added and shown, the panel reads signed and closes itself.
+    // The day's reward is added and shown, the panel reads signed and closes itself.
     [Fact]
     public void SignInGivesTheDaysRewardAndClosesItself()
     {
@@ -83,7 +83,7 @@ public class MenuTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 3's VIP message: a VIP member gets the doubled reward and its message; from level 7 a
+    // The sign-in's VIP message: a VIP member gets the doubled reward and its message; from level 7 a
     // player without VIP is offered it (no payment asked until confirmed).
     [Fact]
     public void SignInVipMessage()
@@ -99,7 +99,7 @@ public class MenuTests
         Assert.Empty(AndroidJavaObject.Calls);
     }
 
-    // Job 15: account panel, music on/off, help and back, the quit dialog from the start screen.
+    // Account panel, music on/off, help and back, the quit dialog from the start screen.
     [Fact]
     public void AccountSettingsHelpAndQuit()
     {
@@ -121,7 +121,7 @@ public class MenuTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 29 through the exit dialog: quitting saves what changed since the last save (a hero
+    // Through the exit dialog: quitting saves what changed since the last save (a hero
     // level-up, saved by nothing else), and the next start shows it.
     [Fact]
     public void QuittingThroughTheDialogSaves()
@@ -148,7 +148,7 @@ public class MenuTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 29: what changed is saved and read back on the next start (same day: no sign-in);
+    // What changed is saved and read back on the next start (same day: no sign-in);
     // Delete wipes the save, the game goes on saving, and the next start begins anew.
     [Fact]
     public void SavedValuesComeBackAndDeleteWipesThem()
@@ -169,7 +169,7 @@ public class MenuTests
         Assert.Contains("coinNumLabel  \"2000\"", fresh.Show("UI Root/PanelGongNeng"));
     }
 
-    // Jobs 11 and 30 in "UI": a gift pack from the hub's left bar shows its price, and its purchase
+    // A gift pack from the hub's left bar shows its price, and its purchase
     // only asks the platform (the host prints the request); nothing is granted until the platform's
     // successPay, which applies it and saves; cancelPay grants nothing; setVersion shows in the
     // settings; exit ends the game.

@@ -9,7 +9,7 @@ using Xunit;
 // companions, pause and death.
 public class RunTests
 {
-    // Jobs 22 and 28: level 1 from the countdown to the results - HUD, slide, jump and double jump
+    // Level 1 from the countdown to the results - HUD, slide, jump and double jump
     // over the two gaps, coins and clues, the finish; stars, reward, level 2 unlocked, all kept into
     // the next start.
     [Fact]
@@ -153,7 +153,7 @@ public class RunTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 23: level 6 - the boss runs in and throws bombs; Return as a bomb comes close sends it
+    // Level 6 - the boss runs in and throws bombs; Return as a bomb comes close sends it
     // back, the boss's bar falls, and after the fifth hit the boss dies and the level ends.
     [Fact]
     public void TheBossOfLevelSixIsBeatenWithItsOwnBombs()
@@ -179,7 +179,7 @@ public class RunTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 26: Escape pauses (the run stands still under the pause panel) and resumes; restart goes
+    // Escape pauses (the run stands still under the pause panel) and resumes; restart goes
     // back to level select, and from a new run home goes to the main menu.
     [Fact]
     public void EscapePausesAndThePanelResumesRestartsOrGoesHome()
@@ -209,7 +209,7 @@ public class RunTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 27: level 7 with a rescue flight bought, VIP and a relay: falling uses the flight, then
+    // Level 7 with a rescue flight bought, VIP and a relay: falling uses the flight, then
     // the two free VIP revives, then the relay; the next fall opens the revive panel, whose paid
     // revive reaches the billing stand-in and grants nothing, and declining shows the results.
     [Fact]
@@ -252,7 +252,7 @@ public class RunTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 24: endless mode - the box bar fills into the first sky phase (sky coins), drains back to
+    // Endless mode - the box bar fills into the first sky phase (sky coins), drains back to
     // the ground, fills again into the second (the black boss, hit with Ok), and the run returns to
     // the ground. VIP revives cover what the jumping player runs into.
     [Fact]
@@ -287,7 +287,7 @@ public class RunTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 25: companions in the three slots act in a level 9 run: slot 1 adds points each 20 m with
+    // Companions in the three slots act in a level 9 run: slot 1 adds points each 20 m with
     // its message, slot 2's gauge fills and its shot takes out an incoming missile, slot 3's gauge
     // fills and turns the coins ahead into rice balls.
     [Fact]

@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// Jobs 10-14: store, gift packs, daily tasks, achievements, characters.
+// Store, gift packs, daily tasks, achievements, characters.
 public class StoreTests
 {
     // The main menu of a game whose save first holds the given records (Play.Seeded).
@@ -22,7 +22,7 @@ public class StoreTests
         return play.Show("UI Root/PanelTiShi");
     }
 
-    // Job 10: slot 3 sells 20000 coins for 80 diamonds, slot 12 100 stamina for 30, slot 11 short of
+    // Slot 3 sells 20000 coins for 80 diamonds, slot 12 100 stamina for 30, slot 11 short of
     // diamonds offers the diamond pack and takes nothing; a fragment for coins; the top bar's
     // stamina button asks first; then back to the main menu with all of it saved.
     [Fact]
@@ -112,7 +112,7 @@ public class StoreTests
         Assert.Null(GameObject.Find("UI Root/PanelStore"));
     }
 
-    // Job 12: a hero level-up finishes task 3, whose row rises to the top slot and is claimed
+    // A hero level-up finishes task 3, whose row rises to the top slot and is claimed
     // there; the activity chest wants 15 points.
     [Fact]
     public void TaskIsClaimedFromTheRowUnderTheCursor()
@@ -158,7 +158,7 @@ public class StoreTests
         Assert.Contains("\"活跃度不够哦，赶快去完成任务积累吧\"", Tip(play));
     }
 
-    // Job 13: achievements claimed for coins and diamonds from rows at the top, the last (29,
+    // Achievements claimed for coins and diamonds from rows at the top, the last (29,
     // 25 steps down) and 24.
     [Fact]
     public void AchievementsAreClaimedFromTheRowsUnderTheCursor()
@@ -180,7 +180,7 @@ public class StoreTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 14: level up the first hero, buy the second with diamonds, see its skills sheet.
+    // Level up the first hero, buy the second with diamonds, see its skills sheet.
     [Fact]
     public void HeroLevelsUpIsBoughtAndShowsItsSkills()
     {
