@@ -58,7 +58,7 @@ public class FriendsMenu : UnityEngine.MonoBehaviour
     private void Awake()
     {
         friendAdd = new FriendAdd();
-        grids = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid")).gameObject;
+        grids = transform.Find("midBar/Scroll View/Grid").gameObject;
     }
 
     private void Start()
@@ -74,87 +74,87 @@ public class FriendsMenu : UnityEngine.MonoBehaviour
         allFriends = new UnityEngine.GameObject[19];
         // If a path is missing from the hierarchy, Find returns null and the .gameObject access
         // throws, which stops the rest of Start.
-        allFriends[0] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_xiaoPang")).gameObject;
-        allFriends[1] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_xiaoYong")).gameObject;
-        allFriends[2] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_xiaoZhi")).gameObject;
-        allFriends[3] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_xiaoJing")).gameObject;
-        allFriends[4] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_xiaoChuang")).gameObject;
-        allFriends[5] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_jiangMengXue")).gameObject;
-        allFriends[6] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_heJunDao")).gameObject;
-        allFriends[7] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_liBin")).gameObject;
-        allFriends[8] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_huangJing")).gameObject;
-        allFriends[9] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_zhangBiao")).gameObject;
-        allFriends[10] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_xiaoMei")).gameObject;
-        allFriends[11] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_xiaoYan")).gameObject;
-        allFriends[12] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_WangKeYe")).gameObject;
-        allFriends[13] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_liYong")).gameObject;
-        allFriends[14] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_xiaoYuan")).gameObject;
-        allFriends[15] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_xiaolan")).gameObject;
-        allFriends[16] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_huaMoSi")).gameObject;
-        allFriends[17] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_jingZhang")).gameObject;
-        allFriends[18] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_xiaoTian")).gameObject;
-        label_coin = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("upBar/coinBg/coinNumLabel")).GetComponent<UILabel>();
-        label_zuanshi = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("upBar/zuanshiBg/zuanshiNumLabel")).GetComponent<UILabel>();
-        label_tili = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("upBar/tiliBg/tiliNumLabel")).GetComponent<UILabel>();
-        obj_cao1 = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/NowUse1")).gameObject;
-        label_name1 = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/NowUse1/nameLabel")).GetComponent<UILabel>();
-        sprite_Bg1 = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/NowUse1/SpriteBg")).GetComponent<UISprite>();
-        sprite_friend1 = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/NowUse1/friendSprite")).GetComponent<UISprite>();
-        sprite_star11 = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/NowUse1/star1")).GetComponent<UISprite>();
-        sprite_star21 = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/NowUse1/star2")).GetComponent<UISprite>();
-        sprite_star31 = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/NowUse1/star3")).GetComponent<UISprite>();
-        sprite_star41 = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/NowUse1/star4")).GetComponent<UISprite>();
-        sprite_star51 = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/NowUse1/star5")).GetComponent<UISprite>();
-        obj_cao2 = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/NowUse2")).gameObject;
-        label_name2 = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/NowUse2/nameLabel")).GetComponent<UILabel>();
-        sprite_Bg2 = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/NowUse2/SpriteBg")).GetComponent<UISprite>();
-        sprite_friend2 = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/NowUse2/friendSprite")).GetComponent<UISprite>();
-        sprite_star12 = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/NowUse2/star1")).GetComponent<UISprite>();
-        sprite_star22 = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/NowUse2/star2")).GetComponent<UISprite>();
-        sprite_star32 = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/NowUse2/star3")).GetComponent<UISprite>();
-        sprite_star42 = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/NowUse2/star4")).GetComponent<UISprite>();
-        sprite_star52 = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/NowUse2/star5")).GetComponent<UISprite>();
-        obj_cao3 = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/NowUse3")).gameObject;
-        label_name3 = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/NowUse3/nameLabel")).GetComponent<UILabel>();
-        sprite_Bg3 = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/NowUse3/SpriteBg")).GetComponent<UISprite>();
-        sprite_friend3 = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/NowUse3/friendSprite")).GetComponent<UISprite>();
-        sprite_star13 = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/NowUse3/star1")).GetComponent<UISprite>();
-        sprite_star23 = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/NowUse3/star2")).GetComponent<UISprite>();
-        sprite_star33 = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/NowUse3/star3")).GetComponent<UISprite>();
-        sprite_star43 = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/NowUse3/star4")).GetComponent<UISprite>();
-        sprite_star53 = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/NowUse3/star5")).GetComponent<UISprite>();
+        allFriends[0] = transform.Find("midBar/Scroll View/Grid/friend_xiaoPang").gameObject;
+        allFriends[1] = transform.Find("midBar/Scroll View/Grid/friend_xiaoYong").gameObject;
+        allFriends[2] = transform.Find("midBar/Scroll View/Grid/friend_xiaoZhi").gameObject;
+        allFriends[3] = transform.Find("midBar/Scroll View/Grid/friend_xiaoJing").gameObject;
+        allFriends[4] = transform.Find("midBar/Scroll View/Grid/friend_xiaoChuang").gameObject;
+        allFriends[5] = transform.Find("midBar/Scroll View/Grid/friend_jiangMengXue").gameObject;
+        allFriends[6] = transform.Find("midBar/Scroll View/Grid/friend_heJunDao").gameObject;
+        allFriends[7] = transform.Find("midBar/Scroll View/Grid/friend_liBin").gameObject;
+        allFriends[8] = transform.Find("midBar/Scroll View/Grid/friend_huangJing").gameObject;
+        allFriends[9] = transform.Find("midBar/Scroll View/Grid/friend_zhangBiao").gameObject;
+        allFriends[10] = transform.Find("midBar/Scroll View/Grid/friend_xiaoMei").gameObject;
+        allFriends[11] = transform.Find("midBar/Scroll View/Grid/friend_xiaoYan").gameObject;
+        allFriends[12] = transform.Find("midBar/Scroll View/Grid/friend_WangKeYe").gameObject;
+        allFriends[13] = transform.Find("midBar/Scroll View/Grid/friend_liYong").gameObject;
+        allFriends[14] = transform.Find("midBar/Scroll View/Grid/friend_xiaoYuan").gameObject;
+        allFriends[15] = transform.Find("midBar/Scroll View/Grid/friend_xiaolan").gameObject;
+        allFriends[16] = transform.Find("midBar/Scroll View/Grid/friend_huaMoSi").gameObject;
+        allFriends[17] = transform.Find("midBar/Scroll View/Grid/friend_jingZhang").gameObject;
+        allFriends[18] = transform.Find("midBar/Scroll View/Grid/friend_xiaoTian").gameObject;
+        label_coin = transform.Find("upBar/coinBg/coinNumLabel").GetComponent<UILabel>();
+        label_zuanshi = transform.Find("upBar/zuanshiBg/zuanshiNumLabel").GetComponent<UILabel>();
+        label_tili = transform.Find("upBar/tiliBg/tiliNumLabel").GetComponent<UILabel>();
+        obj_cao1 = transform.Find("downBar/NowUse1").gameObject;
+        label_name1 = transform.Find("downBar/NowUse1/nameLabel").GetComponent<UILabel>();
+        sprite_Bg1 = transform.Find("downBar/NowUse1/SpriteBg").GetComponent<UISprite>();
+        sprite_friend1 = transform.Find("downBar/NowUse1/friendSprite").GetComponent<UISprite>();
+        sprite_star11 = transform.Find("downBar/NowUse1/star1").GetComponent<UISprite>();
+        sprite_star21 = transform.Find("downBar/NowUse1/star2").GetComponent<UISprite>();
+        sprite_star31 = transform.Find("downBar/NowUse1/star3").GetComponent<UISprite>();
+        sprite_star41 = transform.Find("downBar/NowUse1/star4").GetComponent<UISprite>();
+        sprite_star51 = transform.Find("downBar/NowUse1/star5").GetComponent<UISprite>();
+        obj_cao2 = transform.Find("downBar/NowUse2").gameObject;
+        label_name2 = transform.Find("downBar/NowUse2/nameLabel").GetComponent<UILabel>();
+        sprite_Bg2 = transform.Find("downBar/NowUse2/SpriteBg").GetComponent<UISprite>();
+        sprite_friend2 = transform.Find("downBar/NowUse2/friendSprite").GetComponent<UISprite>();
+        sprite_star12 = transform.Find("downBar/NowUse2/star1").GetComponent<UISprite>();
+        sprite_star22 = transform.Find("downBar/NowUse2/star2").GetComponent<UISprite>();
+        sprite_star32 = transform.Find("downBar/NowUse2/star3").GetComponent<UISprite>();
+        sprite_star42 = transform.Find("downBar/NowUse2/star4").GetComponent<UISprite>();
+        sprite_star52 = transform.Find("downBar/NowUse2/star5").GetComponent<UISprite>();
+        obj_cao3 = transform.Find("downBar/NowUse3").gameObject;
+        label_name3 = transform.Find("downBar/NowUse3/nameLabel").GetComponent<UILabel>();
+        sprite_Bg3 = transform.Find("downBar/NowUse3/SpriteBg").GetComponent<UISprite>();
+        sprite_friend3 = transform.Find("downBar/NowUse3/friendSprite").GetComponent<UISprite>();
+        sprite_star13 = transform.Find("downBar/NowUse3/star1").GetComponent<UISprite>();
+        sprite_star23 = transform.Find("downBar/NowUse3/star2").GetComponent<UISprite>();
+        sprite_star33 = transform.Find("downBar/NowUse3/star3").GetComponent<UISprite>();
+        sprite_star43 = transform.Find("downBar/NowUse3/star4").GetComponent<UISprite>();
+        sprite_star53 = transform.Find("downBar/NowUse3/star5").GetComponent<UISprite>();
         // The order of the buttons is fixed. Indices 5 to 23 follow the same companion order as
         // allFriends, and InitEvent pairs them with Friend1 to Friend19, so adding or reordering a
         // companion means changing all three lists together.
         btnArrays = new UnityEngine.GameObject[28];
-        btnArrays[0] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("upBar/coinBg/btn_coinAdd")).gameObject;
-        btnArrays[1] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("upBar/zuanshiBg/btn_zuanshiAdd")).gameObject;
-        btnArrays[2] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("upBar/tiliBg/btn_tiliiAdd")).gameObject;
-        btnArrays[3] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("upBar/btn_tuJian")).gameObject;
-        btnArrays[4] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("upBar/btn_back")).gameObject;
-        btnArrays[5] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_xiaoPang/SpriteBg")).gameObject;
-        btnArrays[6] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_xiaoYong/SpriteBg")).gameObject;
-        btnArrays[7] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_xiaoZhi/SpriteBg")).gameObject;
-        btnArrays[8] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_xiaoJing/SpriteBg")).gameObject;
-        btnArrays[9] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_xiaoChuang/SpriteBg")).gameObject;
-        btnArrays[10] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_jiangMengXue/SpriteBg")).gameObject;
-        btnArrays[11] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_heJunDao/SpriteBg")).gameObject;
-        btnArrays[12] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_liBin/SpriteBg")).gameObject;
-        btnArrays[13] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_huangJing/SpriteBg")).gameObject;
-        btnArrays[14] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_zhangBiao/SpriteBg")).gameObject;
-        btnArrays[15] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_xiaoMei/SpriteBg")).gameObject;
-        btnArrays[16] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_xiaoYan/SpriteBg")).gameObject;
-        btnArrays[17] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_WangKeYe/SpriteBg")).gameObject;
-        btnArrays[18] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_liYong/SpriteBg")).gameObject;
-        btnArrays[19] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_xiaoYuan/SpriteBg")).gameObject;
-        btnArrays[20] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_xiaolan/SpriteBg")).gameObject;
-        btnArrays[21] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_huaMoSi/SpriteBg")).gameObject;
-        btnArrays[22] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_jingZhang/SpriteBg")).gameObject;
-        btnArrays[23] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("midBar/Scroll View/Grid/friend_xiaoTian/SpriteBg")).gameObject;
-        btnArrays[24] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/btn_use1")).gameObject;
-        btnArrays[25] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/btn_use2")).gameObject;
-        btnArrays[26] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/btn_use3")).gameObject;
-        btnArrays[27] = ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("downBar/btn_AddFriends")).gameObject;
+        btnArrays[0] = transform.Find("upBar/coinBg/btn_coinAdd").gameObject;
+        btnArrays[1] = transform.Find("upBar/zuanshiBg/btn_zuanshiAdd").gameObject;
+        btnArrays[2] = transform.Find("upBar/tiliBg/btn_tiliiAdd").gameObject;
+        btnArrays[3] = transform.Find("upBar/btn_tuJian").gameObject;
+        btnArrays[4] = transform.Find("upBar/btn_back").gameObject;
+        btnArrays[5] = transform.Find("midBar/Scroll View/Grid/friend_xiaoPang/SpriteBg").gameObject;
+        btnArrays[6] = transform.Find("midBar/Scroll View/Grid/friend_xiaoYong/SpriteBg").gameObject;
+        btnArrays[7] = transform.Find("midBar/Scroll View/Grid/friend_xiaoZhi/SpriteBg").gameObject;
+        btnArrays[8] = transform.Find("midBar/Scroll View/Grid/friend_xiaoJing/SpriteBg").gameObject;
+        btnArrays[9] = transform.Find("midBar/Scroll View/Grid/friend_xiaoChuang/SpriteBg").gameObject;
+        btnArrays[10] = transform.Find("midBar/Scroll View/Grid/friend_jiangMengXue/SpriteBg").gameObject;
+        btnArrays[11] = transform.Find("midBar/Scroll View/Grid/friend_heJunDao/SpriteBg").gameObject;
+        btnArrays[12] = transform.Find("midBar/Scroll View/Grid/friend_liBin/SpriteBg").gameObject;
+        btnArrays[13] = transform.Find("midBar/Scroll View/Grid/friend_huangJing/SpriteBg").gameObject;
+        btnArrays[14] = transform.Find("midBar/Scroll View/Grid/friend_zhangBiao/SpriteBg").gameObject;
+        btnArrays[15] = transform.Find("midBar/Scroll View/Grid/friend_xiaoMei/SpriteBg").gameObject;
+        btnArrays[16] = transform.Find("midBar/Scroll View/Grid/friend_xiaoYan/SpriteBg").gameObject;
+        btnArrays[17] = transform.Find("midBar/Scroll View/Grid/friend_WangKeYe/SpriteBg").gameObject;
+        btnArrays[18] = transform.Find("midBar/Scroll View/Grid/friend_liYong/SpriteBg").gameObject;
+        btnArrays[19] = transform.Find("midBar/Scroll View/Grid/friend_xiaoYuan/SpriteBg").gameObject;
+        btnArrays[20] = transform.Find("midBar/Scroll View/Grid/friend_xiaolan/SpriteBg").gameObject;
+        btnArrays[21] = transform.Find("midBar/Scroll View/Grid/friend_huaMoSi/SpriteBg").gameObject;
+        btnArrays[22] = transform.Find("midBar/Scroll View/Grid/friend_jingZhang/SpriteBg").gameObject;
+        btnArrays[23] = transform.Find("midBar/Scroll View/Grid/friend_xiaoTian/SpriteBg").gameObject;
+        btnArrays[24] = transform.Find("downBar/btn_use1").gameObject;
+        btnArrays[25] = transform.Find("downBar/btn_use2").gameObject;
+        btnArrays[26] = transform.Find("downBar/btn_use3").gameObject;
+        btnArrays[27] = transform.Find("downBar/btn_AddFriends").gameObject;
         // Click handlers are attached only when IsOnTouch is set. If it is not, this screen wires
         // no buttons of its own.
         if (UIValue.GetInstance().IsOnTouch)
@@ -254,8 +254,8 @@ public class FriendsMenu : UnityEngine.MonoBehaviour
     /// </summary>
     private void ShowUpLabel()
     {
-        label_coin.text = ((object)UIValue.GetInstance().AllCoin).ToString();
-        label_zuanshi.text = ((object)UIValue.GetInstance().AllZuanshi).ToString();
+        label_coin.text = UIValue.GetInstance().AllCoin.ToString();
+        label_zuanshi.text = UIValue.GetInstance().AllZuanshi.ToString();
         label_tili.text = UIValue.GetInstance().NowTili + "/" + UIValue.GetInstance().AllTili;
     }
 
@@ -269,11 +269,11 @@ public class FriendsMenu : UnityEngine.MonoBehaviour
         {
             if (i < _showNum)
             {
-                ((UnityEngine.Behaviour)starArrays1[i]).enabled = true;
+                starArrays1[i].enabled = true;
             }
             else
             {
-                ((UnityEngine.Behaviour)starArrays1[i]).enabled = false;
+                starArrays1[i].enabled = false;
             }
         }
     }
@@ -284,11 +284,11 @@ public class FriendsMenu : UnityEngine.MonoBehaviour
         {
             if (i < _showNum)
             {
-                ((UnityEngine.Behaviour)starArrays2[i]).enabled = true;
+                starArrays2[i].enabled = true;
             }
             else
             {
-                ((UnityEngine.Behaviour)starArrays2[i]).enabled = false;
+                starArrays2[i].enabled = false;
             }
         }
     }
@@ -299,11 +299,11 @@ public class FriendsMenu : UnityEngine.MonoBehaviour
         {
             if (i < _showNum)
             {
-                ((UnityEngine.Behaviour)starArrays3[i]).enabled = true;
+                starArrays3[i].enabled = true;
             }
             else
             {
-                ((UnityEngine.Behaviour)starArrays3[i]).enabled = false;
+                starArrays3[i].enabled = false;
             }
         }
     }
@@ -317,15 +317,15 @@ public class FriendsMenu : UnityEngine.MonoBehaviour
     {
         // The slot is found by comparing the Unity object with each slot's background. A sprite
         // that belongs to none of the three slots gets a frame change but no star change.
-        if ((UnityEngine.Object)_bg == (UnityEngine.Object)(object)sprite_Bg1)
+        if (_bg == sprite_Bg1)
         {
             Card1Star(_lv);
         }
-        else if ((UnityEngine.Object)_bg == (UnityEngine.Object)(object)sprite_Bg2)
+        else if (_bg == sprite_Bg2)
         {
             Card2Star(_lv);
         }
-        else if ((UnityEngine.Object)_bg == (UnityEngine.Object)(object)sprite_Bg3)
+        else if (_bg == sprite_Bg3)
         {
             Card3Star(_lv);
         }

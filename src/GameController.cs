@@ -115,7 +115,7 @@ public class GameController : MonoBehaviour {
                 GameUIManager._instance.PlayMusic(18);
                 // Integer Random.Range excludes 11, so values 1 to 10: 1-4 (40%) give two
                 // missiles, 5-10 (60%) give two cards.
-                if ((int)Random.Range(1, 11) < 5) {
+                if (Random.Range(1, 11) < 5) {
                     Instantiate(GameManager.GetInstance().FeiDan, new Vector3(10, 0, 0), Quaternion.identity);
                     Instantiate(GameManager.GetInstance().FeiDan, new Vector3(12, 0, 0), Quaternion.identity);
                 } else {

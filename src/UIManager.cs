@@ -1503,9 +1503,7 @@ public class UIManager : MonoBehaviour
 				{
 					UIValue.GetInstance().LuckyAllCoinMianfeiNum = UIValue.GetInstance().TequanAddArrays[UIValue.GetInstance().VipLv-1,3];
 					UIValue.GetInstance().LuckyAllZuanShiMianfeiNum = UIValue.GetInstance().TequanAddArrays[UIValue.GetInstance().VipLv-1,4];
-                    // The table value is cast to int here. Columns 3 and 4 are assigned without a
-                    // cast.
-                    UIValue.GetInstance().FuHuoNum = (int)UIValue.GetInstance().TequanAddArrays[UIValue.GetInstance().VipLv - 1, 5];
+                    UIValue.GetInstance().FuHuoNum = UIValue.GetInstance().TequanAddArrays[UIValue.GetInstance().VipLv - 1, 5];
 				}
 				else
 				{
