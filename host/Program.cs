@@ -114,7 +114,7 @@ public static class Program
         if (go.TryGetComponent(out sprite) && sprite.enabled) line.Append("  sprite ").Append(string.IsNullOrEmpty(sprite.spriteName) ? "-" : sprite.spriteName);
         if (go.TryGetComponent(out bar)) line.Append("  value ").Append(bar.value.ToString("0.##", CultureInfo.InvariantCulture));
         if (go.TryGetComponent(out anim) && anim.AnimationName != null) line.Append("  anim ").Append(anim.AnimationName);
-        if (go.TryGetComponent(out anim) || go.TryGetComponent(out Coin _) || go.TryGetComponent(out Obstacle _) || go.TryGetComponent(out ZhaDan _))
+        if (go.TryGetComponent(out SkeletonAnimation _) || go.TryGetComponent(out Coin _) || go.TryGetComponent(out Obstacle _) || go.TryGetComponent(out ZhaDan _))
             line.Append("  at ").Append(go.transform.position.x.ToString("0.##", CultureInfo.InvariantCulture))
                 .Append(',').Append(go.transform.position.y.ToString("0.##", CultureInfo.InvariantCulture));
         var children = new StringBuilder();
