@@ -521,8 +521,8 @@ public partial class UISelect:MonoBehaviour
 			}
 		}
 	}
-	private void QiandaoHuoBan(int _tate,string _name){
-		switch(_tate){
+	private void QiandaoHuoBan(int _state,string _name){
+		switch(_state){
 		case 1:
 			QianDaoErci("获得伙伴 :"+_name,"获得伙伴:"+_name);
 			break;
