@@ -111,7 +111,8 @@ public class StratUIAnim : MonoBehaviour {
     /// <summary>
     /// The reveal runs in 0.2-second windows. Each window sets the previous letter to full scale
     /// and moves the magnifier onto the next letter. The bounds are exclusive, so a frame that
-    /// lands exactly on a boundary does nothing.
+    /// lands exactly on a boundary does nothing. The last window, from 1.4, has no end, so a long
+    /// frame still finishes the reveal.
     /// </summary>
     void ShowZiAnim()
     {
